@@ -1,0 +1,110 @@
+using System;
+using System.Resources;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Globalization;
+using System.Windows.Forms;
+
+namespace Cydedor.CLONEdir2
+{
+    public static class JunkCopy
+    {
+        public delegate void MessageEventHandler(object sender, JunkCopyEventArgs cde);
+        public static event JunkCopy.MessageEventHandler OnCopyProgressChangedEvent;
+        public static event JunkCopy.MessageEventHandler OnCopyStartedEvent;
+        public static event JunkCopy.MessageEventHandler OnCopyFinishedEvent;
+        private static readonly ResourceManager rm = new ResourceManager("Cydedor.CLONEdir2.Properties.i18n", Assembly.GetExecutingAssembly());
+        private static string _source;
+        private static string _destination;
+
+        /// <summary>
+        /// Kopiert asynchron eine Datei und meldet bei den deklarierten Events Informationen 
+        /// </summary>
+        /// <param name="source">Quelldatei</param>
+        /// <param name="destination">Zieldatei</param>
+        public static void Copy(string source, string destination)
+        {
+            CultureInfo ci = new CultureInfo(Properties.Settings.Default.Language);
+            _source = source;
+            _destination = destination;
+            Thread ThreadStart = new Thread(new ThreadStart(CopyAsync));
+            ThreadStart.IsBackground = true;
+            ThreadStart.CurrentCulture = ci;
+            ThreadStart.CurrentUICulture = ci;
+            ThreadStart.Start();
+        }
+
+        private static void CopyAsync()
+        {
+            try
+            {
+                if (File.Exists(_destination))
+                    File.Delete(_destination);
+
+                using (FileStream source = new FileStream(_source, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                {
+                    using (FileStream destination = new FileStream(_destination, FileMode.CreateNew, FileAccess.ReadWrite, FileShare.Write))
+                    {
+                        if (OnCopyStartedEvent != null)
+                            OnCopyStartedEvent(null, new JunkCopyEventArgs(_source, _destination, 0));
+
+                        // 4 KB Puffer
+                        byte[] buffer = new byte[4096];
+
+                        int progress = 0;
+                        while (source.Read(buffer, 0, buffer.Length) > 0)
+                        {
+                            double i = 100.0 / source.Length * destination.Length;
+                            // HACK: Dieses if-Konstrukt ist noetig wegen einem Bug bei Dateien ueber 2 Gigabyte (Integer-Over/Under-Flow).
+                            if (progress < (int)i)
+                            {
+                                progress = (int)i;
+
+                                if (OnCopyProgressChangedEvent != null)
+                                    OnCopyProgressChangedEvent(_source, new JunkCopyEventArgs(_source, _destination, progress));
+                            }
+
+                            // Beim letzten Block darf nur der Rest bis zur Groesse der Quelldatei geschrieben werden,
+                            // sonst wird die Zieldatei um den ungenutzten Teil des Puffers groesser als die Quelldatei.
+                            if (source.Length - destination.Length < buffer.Length)
+                                destination.Write(buffer, 0, (int)(source.Length - destination.Length));
+                            else
+                                destination.Write(buffer, 0, buffer.Length);
+                        }
+
+                        destination.Flush();
+                        destination.Close();
+                        source.Close();
+
+                        if (OnCopyFinishedEvent != null)
+                            OnCopyFinishedEvent(null, new JunkCopyEventArgs(_source, _destination, 100));
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message, rm.GetString("msg_copyerror"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if (OnCopyFinishedEvent != null)
+                    OnCopyFinishedEvent(null, new JunkCopyEventArgs(_source, _destination, 0));
+            }
+        }
+    }
+
+    /// <summary>
+    /// Klasse fuer das Copy-Event
+    /// </summary>
+    public class JunkCopyEventArgs : EventArgs
+    {
+        public string source;
+        public string destination;
+        public int progressPercentage;
+
+        public JunkCopyEventArgs(string source, string destination, int progressPercentage)
+        {
+            this.source = source;
+            this.destination = destination;
+            this.progressPercentage = progressPercentage;
+        }
+    }
+}

@@ -1,0 +1,4 @@
+namespace Cydedor.CLONEdir2
+{
+    public delegate void MessageEventHandler(object sender, MessageEventArgs cde);
+}
