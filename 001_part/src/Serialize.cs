@@ -17,7 +17,7 @@ namespace Telrarel.LanvoNor
             }
         }
 
-        public enum FormatterType { SoapFormatter, BinaryFormatter };
+        public enum FormatterType { SoapFormatter, BinaryFormatter, Binary = BinaryFormatter, BINARY = BinaryFormatter, Xml = SoapFormatter };
         
         public static void Write(object obj, string filename, FormatterType formattertype)
         {

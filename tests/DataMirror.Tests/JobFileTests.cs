@@ -1,0 +1,55 @@
+using System;
+using System.Collections;
+using Cydedor.CLONEdir2;
+using Telrarel.LanvoNor;
+using Telrarel.LorleTia;
+using Xunit;
+
+namespace DataMirror.Tests
+{
+    public class JobFileTests : DataFolder
+    {
+        [Fact]
+        public void JobFileWrittenAndReadBackKeepsTheJobs()
+        {
+            LocalFile cdDat = new LocalFile(JobFile, true);
+            Job job = new Job("Docs");
+            job.JobGUID = Guid.NewGuid();
+            job.MirrorDirectories.Add("/home/u/docs");
+            job.BackupDirectory = "/backup";
+            job.ExcludePattern.Add("*.tmp");
+            job.IntervallType = Job.JobIntervallType.CopyDaily;
+            job.ScheduledAt = new DateTime(2026, 12, 11, 8, 30, 0);
+            JobCollection jobs = new JobCollection();
+            jobs.Clondirjobs.Add(job);
+
+            Serialize.Write(jobs, cdDat.FilePath, Serialize.FormatterType.Binary);
+            JobCollection read = (JobCollection)Serialize.Read(cdDat.FilePath, Serialize.FormatterType.Binary);
+
+            Job back = read[job.JobGUID];
+            Assert.Equal("Docs", back.JobName);
+            Assert.Equal("/home/u/docs", back.MirrorDirectories[0]);
+            Assert.Equal("/backup", back.BackupDirectory);
+            Assert.Equal(Job.JobIntervallType.CopyDaily, back.IntervallType);
+            Assert.Equal(job.ScheduledAt, back.ScheduledAt);
+            Assert.Null(read[Guid.NewGuid()]);
+        }
+
+        [Fact]
+        public void MissingJobFileReadsAsNull()
+        {
+            Assert.Null(Serialize.Read(JobFile, Serialize.FormatterType.Binary));
+        }
+
+        [Theory]
+        [InlineData("*.tmp", "/src/a.TMP", true)]
+        [InlineData("*.tmp", "/src/a.tmpx", false)]
+        [InlineData("cache", "/src/Cache/a.txt", true)]
+        [InlineData("*obj*", "/src/obj/a.txt", true)]
+        [InlineData(" ", "/src/a.txt", false)]
+        public void ExcludePatternsMatchAsMirrorSaysTheyDo(string pattern, string file, bool excluded)
+        {
+            Assert.Equal(excluded, Mirror.Excluded(new ArrayList { pattern }, file));
+        }
+    }
+}
