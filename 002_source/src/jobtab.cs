@@ -25,7 +25,7 @@ namespace Cydedor.CLONEdir2
 			public string Source;
 			public string Destination;
 		}
-		private string localAppDataPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Clonedir2";
+		private string localAppDataPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\DataMirror";
 		private JobCollection jobCollection = new JobCollection();
 		private Job _job = new Job();
 
