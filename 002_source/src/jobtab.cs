@@ -297,7 +297,7 @@ namespace Cydedor.CLONEdir2
 
 		private void btRemove_Click(object sender, System.EventArgs e)
 		{
-			string removeDir	= _job.BackupDirectory + "\\" + lbSources.SelectedItem.ToString().Substring(0,1) + "\\" + lbSources.SelectedItem.ToString().Substring(3);
+			string removeDir	= Path.VolumeSeparatorChar == Path.DirectorySeparatorChar ? _job.BackupDirectory + lbSources.SelectedItem.ToString() : _job.BackupDirectory + "\\" + lbSources.SelectedItem.ToString().Substring(0,1) + "\\" + lbSources.SelectedItem.ToString().Substring(3);
 
 			if(Directory.Exists(removeDir))
 			{
@@ -454,7 +454,7 @@ namespace Cydedor.CLONEdir2
 				{
 					foreach(string dir in _job.MirrorDirectories)
 					{
-						string removeDir	= _job.BackupDirectory + "\\" + dir.Substring(0,1) + "\\" + dir.Substring(3);
+						string removeDir	= Path.VolumeSeparatorChar == Path.DirectorySeparatorChar ? _job.BackupDirectory + dir : _job.BackupDirectory + "\\" + dir.Substring(0,1) + "\\" + dir.Substring(3);
 						if(Directory.Exists(removeDir)) Directory.Delete(removeDir, true);
 					}
 				}

@@ -180,7 +180,7 @@ namespace Cydedor.CLONEdir2
                         if (new DirectoryInfo(folder).Parent != null)
                         {
                             DirectoryInfo parentDirDir = new DirectoryInfo(folder).Parent;
-                            while (parentDirDir.Parent != null)
+                            if (parentDirDir.Parent != null)
                             {
                                 node = new TreeNode(new DirectoryInfo(folder).Parent.Name, 2, 3);
                                 node.Name = j.BackupDirectory + "\\" + node.Text.Substring(0, 1) + "\\" + node.Text;
@@ -191,7 +191,7 @@ namespace Cydedor.CLONEdir2
                             }
                         }
                         node = new TreeNode(new DirectoryInfo(folder).Name + " (" + j.JobName + ")", 2, 3);
-                        node.Name = j.BackupDirectory + "\\" + folder.Substring(0, 1) + "\\" + folder.Substring(3);
+                        node.Name = Path.VolumeSeparatorChar == Path.DirectorySeparatorChar ? j.BackupDirectory + folder : j.BackupDirectory + "\\" + folder.Substring(0, 1) + "\\" + folder.Substring(3);
                         node.Tag = j.BackupDirectory;
                         if (this.treeDirectories.Nodes[key].Nodes[node.Name] == null)
                         {
@@ -699,7 +699,7 @@ namespace Cydedor.CLONEdir2
             int count = backuproot.Length + 1;
 
             string f = backuppath.Substring(count, 1);
-            return f + ":\\" + backuppath.Substring(count + 2);
+            return Path.VolumeSeparatorChar == Path.DirectorySeparatorChar ? backuppath.Substring(count - 1) : f + ":\\" + backuppath.Substring(count + 2);
         }
 
         private void treeDirectories_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)

@@ -63,7 +63,7 @@ namespace Cydedor.CLONEdir2
 								}
 
 								string backuppath = BackupPath(file);
-								string oldpath = backuppath.Substring(0, backuppath.LastIndexOf("\\"));
+								string oldpath = backuppath.Substring(0, backuppath.LastIndexOf(Path.DirectorySeparatorChar));
 
 								try {
 									if(_oldpath!= oldpath) {
@@ -209,7 +209,7 @@ namespace Cydedor.CLONEdir2
 		
 		static string BackupPath(string sourcepath)
 		{
-			return _Clonedirjob.BackupDirectory + "\\" + sourcepath.Substring(0,1) + "\\" +  sourcepath.Substring(3);
+			return Path.VolumeSeparatorChar == Path.DirectorySeparatorChar ? _Clonedirjob.BackupDirectory + sourcepath : _Clonedirjob.BackupDirectory + "\\" + sourcepath.Substring(0,1) + "\\" +  sourcepath.Substring(3);
 		}
 		#endregion
 
@@ -219,7 +219,7 @@ namespace Cydedor.CLONEdir2
 		{
 			int directorylenght = _Clonedirjob.BackupDirectory.Length + 1;
 			string driveletter = backuppath.Substring(directorylenght,1);
-			return driveletter + ":\\" + backuppath.Substring(directorylenght + 2);
+			return Path.VolumeSeparatorChar == Path.DirectorySeparatorChar ? backuppath.Substring(directorylenght - 1) : driveletter + ":\\" + backuppath.Substring(directorylenght + 2);
 		}
 
 		public static void OnFileCopied(string filename)

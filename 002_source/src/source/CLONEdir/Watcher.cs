@@ -199,7 +199,7 @@ namespace Cydedor.CLONEdir2 {
 
 		string BackupPath(string sourcepath)
 		{
-			return _Clonedirjob.BackupDirectory + "\\" + sourcepath.Substring(0,1) + "\\" +  sourcepath.Substring(3);
+			return Path.VolumeSeparatorChar == Path.DirectorySeparatorChar ? _Clonedirjob.BackupDirectory + sourcepath : _Clonedirjob.BackupDirectory + "\\" + sourcepath.Substring(0,1) + "\\" +  sourcepath.Substring(3);
 		}
 
 		public static void DirectoryCopy(string SourcePath,string DestinationPath, System.Collections.ArrayList excludePattern) 
@@ -218,7 +218,7 @@ namespace Cydedor.CLONEdir2 {
 						
 					string _destregpath = file.Replace(SourcePath, "");
 					string _destfilepath = DestinationPath + _destregpath;
-					string _destdirectory = _destfilepath.Substring(0, _destfilepath.LastIndexOf("\\"));
+					string _destdirectory = _destfilepath.Substring(0, _destfilepath.LastIndexOf(Path.DirectorySeparatorChar));
 					CreateDirectoryStructure(_destdirectory);
 
 					File.Copy(file, _destfilepath, true);
