@@ -1,5 +1,9 @@
 using System;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Cydedor.CLONEdir2;
+using Telrarel.LanvoNor;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -7,7 +11,8 @@ using Xunit;
 namespace DataMirror.Tests
 {
     /// <summary>
-    /// Gives every test an empty data folder: HOME and XDG_DATA_HOME point into it before DataMirror's classes load.
+    /// Gives every test an empty data folder (HOME and XDG_DATA_HOME point into it before DataMirror's classes load),
+    /// default settings and an empty queue, and reaches the controls and handlers of the program's forms.
     /// </summary>
     public abstract class DataFolder
     {
@@ -24,17 +29,79 @@ namespace DataMirror.Tests
             if (Directory.Exists(Root))
                 Directory.Delete(Root, true);
             Directory.CreateDirectory(Path.Combine(Root, "data"));
+            Cydedor.CLONEdir2.Properties.Settings.Default.Reset();
+            JobQueue.QueuedJobs.Clear();
+            JobQueue.State = QueueProcessState.Stopped;
+            // a new start: the forms of earlier tests no longer listen to the program's static events
+            foreach (Type type in new[] { typeof(Mirror), typeof(Watcher), typeof(JobTab), typeof(JunkCopy), typeof(JobQueue) })
+                foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public))
+                    if (typeof(Delegate).IsAssignableFrom(field.FieldType))
+                        field.SetValue(null, null);
         }
 
-        /// <summary>The job file as MainForm, HomeTab and JobQueue name it.</summary>
+        /// <summary>The job file as MainForm, HomeTab, JobTab and JobQueue name it.</summary>
         protected static string JobFile
         {
-            get { return Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\DataMirror\\DataMirrorjobs.dat"; }
+            get { return DataPath("DataMirrorjobs.dat"); }
+        }
+
+        protected static string DataPath(string file)
+        {
+            return Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\DataMirror\\" + file;
         }
 
         protected static string NewFolder(string name)
         {
             return Directory.CreateDirectory(Path.Combine(Root, name)).FullName;
+        }
+
+        protected static Job NewJob(string name, string source, string destination)
+        {
+            Job job = new Job(name);
+            job.JobGUID = Guid.NewGuid();
+            job.AutoMirror = true;
+            job.IntervallType = Job.JobIntervallType.CopyAfterMinutes;
+            job.BackupIntervall = 30;
+            if (source != null)
+                job.MirrorDirectories.Add(source);
+            job.BackupDirectory = destination;
+            return job;
+        }
+
+        protected static void SaveJobs(params Job[] jobs)
+        {
+            JobCollection collection = new JobCollection();
+            collection.Clondirjobs.AddRange(jobs);
+            Serialize.Write(collection, JobFile, Serialize.FormatterType.Binary);
+        }
+
+        protected static JobCollection ReadJobs()
+        {
+            return (JobCollection)Serialize.Read(JobFile, Serialize.FormatterType.Binary);
+        }
+
+        protected static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        protected static object Call(object owner, string method, params object[] args)
+        {
+            return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+        }
+
+        /// <summary>Lets the forms' messages and timers run until the condition holds, at most the seconds given.</summary>
+        protected static bool Pump(Func<bool> condition, double seconds = 10)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end)
+                    return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return true;
         }
     }
 }

@@ -1,0 +1,172 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Cydedor.CLONEdir2;
+using Cydedor.CLONEdir2.Properties;
+using Microsoft.Win32;
+using Xunit;
+
+namespace DataMirror.Tests
+{
+    public class ScreenTests : DataFolder
+    {
+        [Fact]
+        public void StartOpensAtHomeWithAStripButtonAndTabPerSavedJob()
+        {
+            Job docs = NewJob("Docs", NewFolder("docs"), NewFolder("archive"));
+            Job music = NewJob("Music", NewFolder("music"), NewFolder("archive"));
+            SaveJobs(docs, music);
+
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                Assert.Equal("DataMirror 1.6", form.Text);
+                ToolStrip jobs = Field<ToolStrip>(form, "toolStripJobs");
+                Assert.Equal(new[] { "Home", "Docs", "Music" }, jobs.Items.Cast<ToolStripItem>().Select(i => i.Text));
+                Assert.Equal(music.JobGUID, ((JobStripButton)jobs.Items[2]).JobGuid);
+
+                Control[] tabs = Field<Panel>(form, "panelTabs").Controls.Cast<Control>().ToArray();
+                Assert.True(tabs.OfType<HomeTab>().Single().Visible);
+                Assert.Equal(new[] { docs.JobGUID, music.JobGUID }, tabs.OfType<JobTab>().Select(t => t.JobGuid));
+                Assert.All(tabs.OfType<JobTab>(), t => Assert.False(t.Visible));
+                Assert.True(Field<NotifyIcon>(form, "notifyIcon").Visible);
+                Assert.Equal(Field<ToolStripButton>(form, "toolSuspendJob").Text, Field<ToolStripMenuItem>(form, "mPlayPause").Text);
+            }
+        }
+
+        [Fact]
+        public void NewJobIsSavedWithItsTabAndStripButton()
+        {
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                Field<ToolStripButton>(form, "toolAddNewJob").PerformClick();
+
+                Job job = (Job)ReadJobs().Clondirjobs.Cast<Job>().Single();
+                Assert.Equal("New job", job.JobName);
+                Assert.NotEqual(Guid.Empty, job.JobGUID);
+                Assert.True(job.AutoMirror);
+                JobTab tab = Field<Panel>(form, "panelTabs").Controls.OfType<JobTab>().Single();
+                Assert.Equal(job.JobGUID, tab.JobGuid);
+                Assert.True(tab.Visible);
+                Assert.Equal(job.JobGUID, ((JobStripButton)Field<ToolStrip>(form, "toolStripJobs").Items[1]).JobGuid);
+            }
+        }
+
+        [Fact]
+        public void DeactivatingACompleteJobSavesItInactive()
+        {
+            Job job = NewJob("Docs", NewFolder("docs"), NewFolder("archive"));
+            SaveJobs(job);
+            using (MainForm form = new MainForm())
+            {
+                JobTab tab = Field<Panel>(form, "panelTabs").Controls.OfType<JobTab>().Single();
+                ToolStripButton deactivate = Field<ToolStripButton>(tab, "toolBtnDeactivate");
+
+                deactivate.PerformClick();
+                Assert.False(ReadJobs()[job.JobGUID].AutoMirror);
+                Assert.Equal("Activate", deactivate.Text);
+
+                deactivate.PerformClick();
+                Assert.True(ReadJobs()[job.JobGUID].AutoMirror);
+            }
+        }
+
+        [Fact]
+        public void LogsReadAtStartShowAndCanBeCleared()
+        {
+            File.WriteAllLines(DataPath("copied.log"), new[] { "10.12.2026 08:00:00;/docs/a.txt;1 KB", "10.12.2026 08:00:01;/docs/b.txt;2 KB" });
+            File.WriteAllLines(DataPath("deleted.log"), new[] { "10.12.2026 08:00:02;/archive/c.txt;;" });
+            File.WriteAllLines(DataPath("exception.log"), new[] { "10.12.2026 08:00:03;Access denied" });
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                HomeTab home = Field<HomeTab>(form, "ht");
+                ListView copied = Field<ListView>(home, "lstCopyLog");
+                ListView deleted = Field<ListView>(home, "lstDeleteLog");
+                ListView exceptions = Field<ListView>(home, "lstExceptionLog");
+                Assert.True(Pump(() => copied.Items.Count == 2 && deleted.Items.Count == 1 && exceptions.Items.Count == 1));
+                Assert.Equal("/docs/b.txt", copied.Items[1].SubItems[1].Text);
+                Assert.Equal("Access denied", exceptions.Items[0].SubItems[1].Text);
+
+                Field<ToolStripButton>(home, "toolBtnCopy").PerformClick();
+                Assert.True(copied.Visible);
+                Field<Button>(home, "btnClearLog").PerformClick();
+
+                Assert.Empty(copied.Items);
+                Assert.False(File.Exists(DataPath("copied.log")));
+                Assert.Single(deleted.Items);
+            }
+        }
+
+        [Fact]
+        public void StatisticsCountCheckedCopiedAndDeletedFiles()
+        {
+            string file = Path.Combine(NewFolder("docs"), "a.txt");
+            File.WriteAllText(file, "a");
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                HomeTab home = Field<HomeTab>(form, "ht");
+                Mirror.OnFileChecked(file, 1250);
+                Mirror.OnFileCopied(file);
+                Mirror.OnFileCopied(file);
+                Mirror.OnFileDeleted(file);
+
+                Field<ToolStripButton>(home, "toolStatistik").PerformClick();
+                Assert.True(Field<Panel>(home, "panelStatistik").Visible);
+                Assert.Equal(1250.ToString("#,0"), Field<Label>(home, "lbFilesChecked").Text);
+                Assert.Equal("2", Field<Label>(home, "lbFilesCopied").Text);
+                Assert.Equal("1", Field<Label>(home, "lbFilesDeleted").Text);
+                Assert.Contains("a.txt", File.ReadAllText(DataPath("copied.log")));
+            }
+        }
+
+        [Fact]
+        public void SettingsShowLanguageSetAutostartAndProcessPriority()
+        {
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                HomeTab home = Field<HomeTab>(form, "ht");
+                ComboBox language = Field<ComboBox>(home, "cmbLanguage");
+                Assert.Equal("en-US", ((ImageComboItem)language.SelectedItem).Tag);
+
+                CheckBox autostart = Field<CheckBox>(home, "chkAutostart");
+                RegistryKey run = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run");
+                autostart.Checked = true;
+                Assert.Equal(Application.ExecutablePath + " /minimized", run.GetValue("DataMirror"));
+                autostart.Checked = false;
+                Assert.Null(run.GetValue("DataMirror"));
+
+                Field<TrackBar>(home, "trackProcessPriority").Value = 4;
+                Assert.Equal(4, Settings.Default.ProcessPriority);
+                Assert.Equal("Below normal", Field<Label>(home, "lbProcessPriorityValue").Text);
+                Field<TrackBar>(home, "trackProcessPriority").Value = 3;
+                Assert.Equal("Normal", Field<Label>(home, "lbProcessPriorityValue").Text);
+            }
+        }
+
+        [Fact]
+        public void CloseHidesToTheTrayAndClosingOnlyMinimizes()
+        {
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                Field<Button>(form, "btnClose").PerformClick();
+                Assert.False(form.Visible);
+                Assert.False(form.ShowInTaskbar);
+
+                Call(form, "notifyIcon_DoubleClick", null, EventArgs.Empty);
+                Assert.True(form.Visible);
+                Assert.Equal(FormWindowState.Normal, form.WindowState);
+
+                // closing is cancelled: the window stays (it asks to be minimized, which Xvfb without a window manager ignores)
+                form.Close();
+                Assert.False(form.IsDisposed);
+                Assert.True(form.Visible);
+            }
+        }
+    }
+}
