@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Cydedor.CLONEdir2;
@@ -88,6 +90,24 @@ namespace DataMirror.Tests
         protected static object Call(object owner, string method, params object[] args)
         {
             return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+        }
+
+        /// <summary>Answers the next modal dialogs (message boxes, folder browsers) in turn, as a user clicks.</summary>
+        protected static void Answer(params DialogResult[] answers)
+        {
+            Queue<DialogResult> next = new Queue<DialogResult>(answers);
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
+                if (dialog == null)
+                    return;
+                dialog.DialogResult = next.Dequeue();
+                if (next.Count == 0)
+                    timer.Dispose();
+            };
+            timer.Start();
         }
 
         /// <summary>Lets the forms' messages and timers run until the condition holds, at most the seconds given.</summary>
