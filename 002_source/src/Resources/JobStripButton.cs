@@ -105,7 +105,7 @@ namespace Cydedor.CLONEdir2
 
     void JobStripButton_Paint(object sender, PaintEventArgs e)
     {
-      AutoSize = true;
+      if (!AutoSize) AutoSize = true; // Mono lays out and repaints again on every set
     }
     delegate void SetImageCallback(JobStripButton jobStripButton, Image image);
     private void SetImage(JobStripButton jobStripButton, Image image) // prevent thread errors
