@@ -25,6 +25,10 @@ namespace DataMirror.Tests
                 ToolStrip jobs = Field<ToolStrip>(form, "toolStripJobs");
                 Assert.Equal(new[] { "Home", "Docs", "Music" }, jobs.Items.Cast<ToolStripItem>().Select(i => i.Text));
                 Assert.Equal(music.JobGUID, ((JobStripButton)jobs.Items[2]).JobGuid);
+                int paints = 0;
+                jobs.Paint += delegate { paints++; };
+                Pump(() => false, 1);
+                Assert.InRange(paints, 0, 10); // the strip settles instead of repainting without end
 
                 Control[] tabs = Field<Panel>(form, "panelTabs").Controls.Cast<Control>().ToArray();
                 Assert.True(tabs.OfType<HomeTab>().Single().Visible);
