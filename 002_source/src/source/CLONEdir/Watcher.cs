@@ -97,7 +97,7 @@ namespace Cydedor.CLONEdir2 {
 
 				if(File.Exists(e.FullPath)) {
 					FileInfo fileinfo = new FileInfo(BackupPath(e.FullPath));
-					CreateDirectoryStructure(BackupPath(fileinfo.Directory.FullName));
+					CreateDirectoryStructure(fileinfo.Directory.FullName);
 				
 					// Handle file changed
 					try {
@@ -245,7 +245,7 @@ namespace Cydedor.CLONEdir2 {
 		}
 
 		public void Dispose() {
-			watcher.EnableRaisingEvents = false;
+			if(watcher != null) watcher.EnableRaisingEvents = false;
 		}
 	}
 }
