@@ -227,7 +227,7 @@ namespace Cydedor.CLONEdir2
 				Job sndrJob		= (Job)sender;
 				JobCollection jobCollection = (JobCollection)Serialize.Read(cdDat.FilePath, Serialize.FormatterType.Binary);
 
-				if(_job.IntervallType != Job.JobIntervallType.CopyImmediately)
+				if(sndrJob.JobGUID == this._job.JobGUID && _job.IntervallType != Job.JobIntervallType.CopyImmediately)
 				{
 					_job.ScheduledAt	= this.GetNextExecutionTime();
 					_job.LastExecutedAt	= DateTime.Now;
