@@ -949,6 +949,9 @@ namespace Cydedor.CLONEdir2
         {
             DirectoryCopyParamStruct p = (DirectoryCopyParamStruct)param;
             Watcher.DirectoryCopy(p.Source, p.Destination);
+
+            global::Cydedor.CLONEdir2.Properties.Settings.Default.Activated = true;
+            global::Cydedor.CLONEdir2.Properties.Settings.Default.Save();
         }
 
 
