@@ -122,6 +122,7 @@ namespace DataMirror.Tests
                 Call(home, "btRestore_Click", null, EventArgs.Empty);
                 Assert.True(Pump(() => result.Text == "sub restored"));
                 Assert.Equal("archived c", File.ReadAllText(Path.Combine(docs, "sub", "c.txt")));
+                Assert.True(Pump(() => Cydedor.CLONEdir2.Properties.Settings.Default.Activated));
             }
         }
     }

@@ -1,0 +1,145 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Cydedor.CLONEdir2;
+using Cydedor.CLONEdir2.Properties;
+using Xunit;
+
+namespace DataMirror.Tests
+{
+    public class QueueTests : DataFolder
+    {
+        private static JobTab Tab(MainForm form, Job job)
+        {
+            return Field<Panel>(form, "panelTabs").Controls.OfType<JobTab>().Single(t => t.JobGuid == job.JobGUID);
+        }
+
+        [Fact]
+        public void ModeChosenOnATabIsSaved()
+        {
+            Job job = NewJob("Docs", NewFolder("docs"), NewFolder("archive"));
+            SaveJobs(job);
+            using (MainForm form = new MainForm())
+            {
+                RadioButton daily = Field<RadioButton>(Tab(form, job), "radioDaily");
+                daily.Checked = true;
+                Call(Tab(form, job), "control_Click", daily, EventArgs.Empty);
+            }
+            Assert.Equal(Job.JobIntervallType.CopyDaily, ReadJobs()[job.JobGUID].IntervallType);
+        }
+
+        [Fact]
+        public void JobTimerQueuesTheDueJobAndLeavesTheOtherJobsScheduleAlone()
+        {
+            string docs = NewFolder("docs"), music = NewFolder("music"), archive = NewFolder("archive");
+            File.WriteAllText(Path.Combine(docs, "a.txt"), "a");
+            Job due = NewJob("Docs", docs, archive), later = NewJob("Music", music, archive);
+            due.ScheduledAt = DateTime.Now.AddMinutes(-1);
+            later.ScheduledAt = DateTime.Now.AddHours(2);
+            SaveJobs(due, later);
+
+            using (MainForm form = new MainForm())
+            {
+                Call(form, "timerJob_Tick", null, EventArgs.Empty);
+                Assert.Equal(new[] { due.JobGUID.ToString() }, JobQueue.QueuedJobs);
+                JobQueue.ProcessThread();
+            }
+
+            Assert.True(File.Exists(Path.Combine(archive + docs, "a.txt")));
+            JobCollection jobs = ReadJobs();
+            Assert.True(jobs[due.JobGUID].ScheduledAt > DateTime.Now);
+            Assert.NotEqual(1, jobs[due.JobGUID].LastExecutedAt.Year);
+            Assert.Equal(later.ScheduledAt, jobs[later.JobGUID].ScheduledAt);
+            Assert.Equal(1, jobs[later.JobGUID].LastExecutedAt.Year);
+        }
+
+        [Fact]
+        public void ImmediateModeCopiesAChangedFileAtOnceIntoANewArchiveFolder()
+        {
+            string docs = NewFolder("docs"), archive = NewFolder("archive");
+            Directory.CreateDirectory(Path.Combine(docs, "sub"));
+            Job job = NewJob("Docs", docs, archive);
+            job.IntervallType = Job.JobIntervallType.CopyImmediately;
+            SaveJobs(job);
+            int executed = 0;
+            Mirror.OnJobExecutedEvent += delegate { executed++; };
+
+            using (MainForm form = new MainForm())
+            {
+                Assert.True(Pump(() => executed >= 2)); // the first synchronisation is done
+                Assert.False(Directory.Exists(Path.Combine(archive + docs, "sub")));
+
+                File.WriteAllText(Path.Combine(docs, "sub", "new.txt"), "new");
+                Assert.True(Pump(() => File.Exists(Path.Combine(archive + docs, "sub", "new.txt"))));
+                Assert.False(Directory.Exists(archive + archive));
+            }
+        }
+
+        [Fact]
+        public void RunningJobIsSuspendedResumedAndTerminated()
+        {
+            string docs = NewFolder("docs"), archive = NewFolder("archive");
+            for (int i = 0; i < 5; i++)
+                File.WriteAllText(Path.Combine(docs, i + ".txt"), "x");
+            Job job = NewJob("Docs", docs, archive);
+            SaveJobs(job);
+            int copied = 0;
+            AutoResetEvent fileCopied = new AutoResetEvent(false), goOn = new AutoResetEvent(false);
+            Mirror.OnFileCopiedEvent += delegate { copied++; fileCopied.Set(); goOn.WaitOne(); };
+
+            using (MainForm form = new MainForm())
+            {
+                ToolStripButton suspend = Field<ToolStripButton>(form, "toolSuspendJob");
+                JobQueue.Add(job);
+                Call(form, "timerQueue_Tick", null, EventArgs.Empty);
+                Assert.True(fileCopied.WaitOne(10000));
+
+                suspend.PerformClick();
+                goOn.Set();
+                Assert.True(Pump(() => JobQueue.State == QueueProcessState.Suspended));
+                Thread.Sleep(1000);
+                Assert.Equal(1, copied);
+
+                suspend.PerformClick();
+                Assert.True(fileCopied.WaitOne(10000));
+                Assert.Equal(2, copied);
+
+                Field<ToolStripButton>(form, "toolTerminateJob").PerformClick();
+                goOn.Set();
+                Assert.True(Pump(() => JobQueue.State == QueueProcessState.Aborted && JobQueue.ProcessingJob == null));
+                Assert.Equal(2, copied);
+                Assert.Equal(2, Directory.GetFiles(archive + docs).Length);
+            }
+        }
+
+        [Fact]
+        public void DeactivatingDataMirrorStopsTheQueueAndImmediateMirroring()
+        {
+            string docs = NewFolder("docs"), archive = NewFolder("archive");
+            Job job = NewJob("Docs", docs, archive);
+            job.IntervallType = Job.JobIntervallType.CopyImmediately;
+            SaveJobs(job);
+            string copy = archive + docs;
+
+            using (MainForm form = new MainForm())
+            {
+                ToolStripButton onOff = Field<ToolStripButton>(form, "toolEnableDisableCD");
+                onOff.PerformClick();
+                Assert.False(Settings.Default.Activated);
+                Assert.False(form.timerQueue.Enabled);
+                Assert.Equal("Activate DataMirror", onOff.Text);
+
+                File.WriteAllText(Path.Combine(docs, "off.txt"), "off");
+                Thread.Sleep(2000);
+                Assert.False(File.Exists(Path.Combine(copy, "off.txt")));
+
+                onOff.PerformClick();
+                Assert.True(form.timerQueue.Enabled);
+                File.WriteAllText(Path.Combine(docs, "on.txt"), "on");
+                Assert.True(Pump(() => File.Exists(Path.Combine(copy, "on.txt"))));
+            }
+        }
+    }
+}
