@@ -82,6 +82,11 @@ namespace DataMirror.Tests
             return (JobCollection)Serialize.Read(JobFile, Serialize.FormatterType.Binary);
         }
 
+        protected static JobTab Tab(MainForm form, Job job)
+        {
+            return Field<Panel>(form, "panelTabs").Controls.OfType<JobTab>().Single(t => t.JobGuid == job.JobGUID);
+        }
+
         protected static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);

@@ -17,11 +17,6 @@ namespace DataMirror.Tests
             return file;
         }
 
-        private static JobTab Tab(MainForm form, Job job)
-        {
-            return Field<Panel>(form, "panelTabs").Controls.OfType<JobTab>().Single(t => t.JobGuid == job.JobGUID);
-        }
-
         [Fact]
         public void ExecuteCopiesNewAndChangedFilesAndDeletesGoneOnesAfterTheirDays()
         {

@@ -11,11 +11,6 @@ namespace DataMirror.Tests
 {
     public class QueueTests : DataFolder
     {
-        private static JobTab Tab(MainForm form, Job job)
-        {
-            return Field<Panel>(form, "panelTabs").Controls.OfType<JobTab>().Single(t => t.JobGuid == job.JobGUID);
-        }
-
         [Fact]
         public void ModeChosenOnATabIsSaved()
         {

@@ -65,8 +65,7 @@ namespace DataMirror.Tests
             SaveJobs(job);
             using (MainForm form = new MainForm())
             {
-                JobTab tab = Field<Panel>(form, "panelTabs").Controls.OfType<JobTab>().Single();
-                ToolStripButton deactivate = Field<ToolStripButton>(tab, "toolBtnDeactivate");
+                ToolStripButton deactivate = Field<ToolStripButton>(Tab(form, job), "toolBtnDeactivate");
 
                 deactivate.PerformClick();
                 Assert.False(ReadJobs()[job.JobGUID].AutoMirror);
