@@ -20,14 +20,9 @@ namespace Cydedor.CLONEdir2
 		{
 			e.DrawBackground();
 			e.DrawFocusRectangle();
-			if(e.Index < 0 || e.Index >= Items.Count) return;
+			if(e.Index < 0) return;
 
-			ImageComboItem item = Items[e.Index] as ImageComboItem;
-			if(item == null)
-			{
-				e.Graphics.DrawString(Items[e.Index].ToString(), e.Font, new SolidBrush(e.ForeColor), e.Bounds.Left, e.Bounds.Top);
-				return;
-			}
+			ImageComboItem item = (ImageComboItem)Items[e.Index];
 
 			int left = e.Bounds.Left;
 			if(_imageList != null && item.ImageIndex > -1 && item.ImageIndex < _imageList.Images.Count)
