@@ -28,6 +28,7 @@ namespace Cydedor.CLONEdir2
 		private string localAppDataPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\DataMirror";
 		private JobCollection jobCollection = new JobCollection();
 		private Job _job = new Job();
+		private bool deleted = false;
 
 		public event EventHandler OnRenameClickedEvent;
 		public static event EventHandler OnJobSaved;
@@ -297,7 +298,7 @@ namespace Cydedor.CLONEdir2
 
 		private void btRemove_Click(object sender, System.EventArgs e)
 		{
-			string removeDir	= Path.VolumeSeparatorChar == Path.DirectorySeparatorChar ? _job.BackupDirectory + lbSources.SelectedItem.ToString() : _job.BackupDirectory + "\\" + lbSources.SelectedItem.ToString().Substring(0,1) + "\\" + lbSources.SelectedItem.ToString().Substring(3);
+			string removeDir	= Path.VolumeSeparatorChar == Path.DirectorySeparatorChar ? Path.Combine(_job.BackupDirectory, lbSources.SelectedItem.ToString().Substring(1)) : _job.BackupDirectory + "\\" + lbSources.SelectedItem.ToString().Substring(0,1) + "\\" + lbSources.SelectedItem.ToString().Substring(3);
 
 			if(Directory.Exists(removeDir))
 			{
@@ -332,6 +333,7 @@ namespace Cydedor.CLONEdir2
 
 		private void SaveJob()
 		{
+			if(deleted) return;
 			jobCollection = (JobCollection)Serialize.Read(cdDat.FilePath, Serialize.FormatterType.Binary);
 
 			if(jobCollection == null)
@@ -454,7 +456,7 @@ namespace Cydedor.CLONEdir2
 				{
 					foreach(string dir in _job.MirrorDirectories)
 					{
-						string removeDir	= Path.VolumeSeparatorChar == Path.DirectorySeparatorChar ? _job.BackupDirectory + dir : _job.BackupDirectory + "\\" + dir.Substring(0,1) + "\\" + dir.Substring(3);
+						string removeDir	= Path.VolumeSeparatorChar == Path.DirectorySeparatorChar ? Path.Combine(_job.BackupDirectory, dir.Substring(1)) : _job.BackupDirectory + "\\" + dir.Substring(0,1) + "\\" + dir.Substring(3);
 						if(Directory.Exists(removeDir)) Directory.Delete(removeDir, true);
 					}
 				}
@@ -465,6 +467,7 @@ namespace Cydedor.CLONEdir2
 				}
 			}
 
+			deleted = true;
 			jobCollection = (JobCollection)Serialize.Read(cdDat.FilePath, Serialize.FormatterType.Binary);
 			jobCollection.Clondirjobs.Remove(jobCollection[_job.JobGUID]);
 			Serialize.Write(jobCollection, cdDat.FilePath, Serialize.FormatterType.Binary);

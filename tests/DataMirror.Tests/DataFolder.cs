@@ -98,7 +98,7 @@ namespace DataMirror.Tests
         }
 
         /// <summary>Answers the next modal dialogs (message boxes, folder browsers) in turn, as a user clicks.</summary>
-        protected static void Answer(params DialogResult[] answers)
+        protected static Timer Answer(params DialogResult[] answers)
         {
             Queue<DialogResult> next = new Queue<DialogResult>(answers);
             Timer timer = new Timer();
@@ -113,6 +113,7 @@ namespace DataMirror.Tests
                     timer.Dispose();
             };
             timer.Start();
+            return timer;
         }
 
         /// <summary>Lets the forms' messages and timers run until the condition holds, at most the seconds given.</summary>

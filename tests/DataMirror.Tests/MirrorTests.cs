@@ -71,6 +71,11 @@ namespace DataMirror.Tests
                 Assert.Null(ReadJobs()[docsJob.JobGUID]);
                 Assert.False(Directory.Exists(archive + docs));
 
+                // a field of the tab has the focus: leaving it as the tab goes saves nothing
+                Field<ToolStrip>(form, "toolStripJobs").Items[1].PerformClick();
+                TextBox excludes = Field<TextBox>(Tab(form, musicJob), "txtExcludes");
+                excludes.Focus();
+                Assert.True(excludes.Focused);
                 Answer(DialogResult.Yes, DialogResult.No);
                 Field<ToolStripButton>(Tab(form, musicJob), "toolBtnDelete").PerformClick();
                 Assert.Empty(ReadJobs().Clondirjobs);

@@ -12,17 +12,28 @@ namespace DataMirror.Tests
     public class QueueTests : DataFolder
     {
         [Fact]
-        public void ModeChosenOnATabIsSaved()
+        public void ModeChosenOnATabIsSavedAndASourceRemovedWithoutDestinationStays()
         {
-            Job job = NewJob("Docs", NewFolder("docs"), NewFolder("archive"));
-            SaveJobs(job);
+            string music = NewFolder("music");
+            File.WriteAllText(Path.Combine(music, "m.mp3"), "m");
+            Job job = NewJob("Docs", NewFolder("docs"), NewFolder("archive")), incomplete = NewJob("Music", music, "");
+            SaveJobs(job, incomplete);
             using (MainForm form = new MainForm())
             {
                 RadioButton daily = Field<RadioButton>(Tab(form, job), "radioDaily");
                 daily.Checked = true;
                 Call(Tab(form, job), "control_Click", daily, EventArgs.Empty);
+
+                form.Show();
+                Field<ToolStrip>(form, "toolStripJobs").Items[2].PerformClick();
+                ListBox sources = Field<ListBox>(Tab(form, incomplete), "lbSources");
+                sources.SelectedIndex = 0;
+                using (Answer(DialogResult.Yes)) // "remove this source's folder from the archive too?", if asked
+                    Field<Button>(Tab(form, incomplete), "btRemove").PerformClick();
             }
             Assert.Equal(Job.JobIntervallType.CopyDaily, ReadJobs()[job.JobGUID].IntervallType);
+            Assert.Empty(ReadJobs()[incomplete.JobGUID].MirrorDirectories);
+            Assert.True(File.Exists(Path.Combine(music, "m.mp3")));
         }
 
         [Fact]
