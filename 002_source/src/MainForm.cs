@@ -518,7 +518,6 @@ namespace Cydedor.CLONEdir2
 		private void btnClose_Click(object sender, EventArgs e)
 		{
 			this.Visible = false;
-			this.ShowInTaskbar = false;
 			WindowState = FormWindowState.Minimized;
 		}
 
@@ -743,8 +742,13 @@ namespace Cydedor.CLONEdir2
 			{
 				if (Environment.GetCommandLineArgs()[1].ToString() == "/minimized")
 				{
-					WindowState = FormWindowState.Minimized;
-					ShowInTaskbar = false;
+					if (Path.VolumeSeparatorChar == Path.DirectorySeparatorChar) //Mono: a change of ShowInTaskbar recreates the window; hidden once shown, as Close does
+						BeginInvoke(new EventHandler(btnClose_Click), this, EventArgs.Empty);
+					else
+					{
+						WindowState = FormWindowState.Minimized;
+						ShowInTaskbar = false;
+					}
 				}
 				else
 				{

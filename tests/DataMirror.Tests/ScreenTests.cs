@@ -157,13 +157,14 @@ namespace DataMirror.Tests
             using (MainForm form = new MainForm())
             {
                 form.Show();
+                IntPtr window = form.Handle;
                 Field<Button>(form, "btnClose").PerformClick();
                 Assert.False(form.Visible);
-                Assert.False(form.ShowInTaskbar);
 
                 Call(form, "notifyIcon_DoubleClick", null, EventArgs.Empty);
                 Assert.True(form.Visible);
                 Assert.Equal(FormWindowState.Normal, form.WindowState);
+                Assert.Equal(window, form.Handle); // the same window comes back: under Mono a new one paints only in part
 
                 // closing is cancelled: the window stays (it asks to be minimized, which Xvfb without a window manager ignores)
                 form.Close();
