@@ -420,6 +420,7 @@ namespace Cydedor.CLONEdir2
 						jTab.Width = 130;	//max 12 Chars per single row
 						toolStripJobs.Items.Insert(index, jTab);
 						toolStripJobs.Items.Remove(textbox);
+						textbox.Dispose();	//Mono paints a removed text box and fails
 						break;
 					}
 				}

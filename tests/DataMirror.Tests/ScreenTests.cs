@@ -55,6 +55,21 @@ namespace DataMirror.Tests
                 Assert.Equal(job.JobGUID, tab.JobGuid);
                 Assert.True(tab.Visible);
                 Assert.Equal(job.JobGUID, ((JobStripButton)Field<ToolStrip>(form, "toolStripJobs").Items[1]).JobGuid);
+
+                // rename: Enter keeps the new name, Esc the old one; the window stays without an error
+                int errors = 0;
+                Application.ThreadException += delegate { errors++; };
+                ToolStrip strip = Field<ToolStrip>(form, "toolStripJobs");
+                foreach (object[] rename in new[] { new object[] { "Docs", Keys.Return }, new object[] { "Other", Keys.Escape } })
+                {
+                    Field<ToolStripButton>(tab, "toolBtnRename").PerformClick();
+                    ((ToolStripTextBox)strip.Items[1]).Text = (string)rename[0];
+                    Call(form, "ProcessCmdKey", new Message(), rename[1]);
+                    Pump(() => false, 1);
+                    Assert.Equal("Docs", strip.Items[1].Text);
+                    Assert.Equal("Docs", ReadJobs()[job.JobGUID].JobName);
+                }
+                Assert.Equal(0, errors);
             }
         }
 
