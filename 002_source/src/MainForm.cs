@@ -30,6 +30,7 @@ namespace Cydedor.CLONEdir2
 		delegate void EnableTimerCallback(System.Windows.Forms.Timer timer, bool enabled);
 		delegate void SetToolStripStatusLabelTextCallback(ToolStripStatusLabel label, string text);
 		delegate void SetLabelTextCallback(Label label, string text);
+		delegate void SetNotifyIconCallback(Icon icon);
 
 		//holds a copy of current Jobs worked on
 		private JobCollection _currentJobs = new JobCollection();
@@ -216,7 +217,7 @@ namespace Cydedor.CLONEdir2
 
 				EnableTimer(timAni, false);
 				
-				notifyIcon.Icon = Properties.Resources.cd2_busy0;
+				SetNotifyIcon(Properties.Resources.cd2_busy0);
 				SetToolStripStatusLabelText(stripStatus, " ");
 			}
 			catch(Exception ex) { Console.WriteLine("1: " + ex.Message); }
@@ -279,6 +280,22 @@ namespace Cydedor.CLONEdir2
 			else
 			{
 				label.Text = text;
+			}
+
+		}
+
+
+		private void SetNotifyIcon(Icon icon)
+		{
+
+			if (this.InvokeRequired)
+			{
+				SetNotifyIconCallback d = new SetNotifyIconCallback(SetNotifyIcon);
+				this.Invoke(d, new object[] { icon });
+			}
+			else
+			{
+				notifyIcon.Icon = icon;
 			}
 
 		}
