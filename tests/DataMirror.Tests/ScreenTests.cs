@@ -58,7 +58,8 @@ namespace DataMirror.Tests
 
                 // rename: Enter keeps the new name, Esc the old one; the window stays without an error
                 int errors = 0;
-                Application.ThreadException += delegate { errors++; };
+                System.Threading.ThreadExceptionEventHandler count = delegate { errors++; };
+                Application.ThreadException += count;
                 ToolStrip strip = Field<ToolStrip>(form, "toolStripJobs");
                 foreach (object[] rename in new[] { new object[] { "Docs", Keys.Return }, new object[] { "Other", Keys.Escape } })
                 {
@@ -69,6 +70,7 @@ namespace DataMirror.Tests
                     Assert.Equal("Docs", strip.Items[1].Text);
                     Assert.Equal("Docs", ReadJobs()[job.JobGUID].JobName);
                 }
+                Application.ThreadException -= count; // later tests keep Mono's own answer to an exception
                 Assert.Equal(0, errors);
             }
         }
