@@ -96,7 +96,8 @@ namespace DataMirror.Tests
         [Fact]
         public void LogsReadAtStartShowAndCanBeCleared()
         {
-            File.WriteAllLines(DataPath("copied.log"), new[] { "10.12.2026 08:00:00;/docs/a.txt;1 KB", "10.12.2026 08:00:01;/docs/b.txt;2 KB" });
+            string[] copiedLines = Enumerable.Range(0, 300).Select(i => "10.12.2026 08:00:00;/docs/" + i + ".txt;1 KB").ToArray();
+            File.WriteAllLines(DataPath("copied.log"), copiedLines); // a few hundred lines, as after a day's use
             File.WriteAllLines(DataPath("deleted.log"), new[] { "10.12.2026 08:00:02;/archive/c.txt;;" });
             File.WriteAllLines(DataPath("exception.log"), new[] { "10.12.2026 08:00:03;Access denied" });
             using (MainForm form = new MainForm())
@@ -106,8 +107,8 @@ namespace DataMirror.Tests
                 ListView copied = Field<ListView>(home, "lstCopyLog");
                 ListView deleted = Field<ListView>(home, "lstDeleteLog");
                 ListView exceptions = Field<ListView>(home, "lstExceptionLog");
-                Assert.True(Pump(() => copied.Items.Count == 2 && deleted.Items.Count == 1 && exceptions.Items.Count == 1));
-                Assert.Equal("/docs/b.txt", copied.Items[1].SubItems[1].Text);
+                Assert.True(copied.Items.Count == 300 && deleted.Items.Count == 1 && exceptions.Items.Count == 1, "filled as the window shows");
+                Assert.Equal(copiedLines, copied.Items.Cast<ListViewItem>().Select(i => i.Text + ";" + i.SubItems[1].Text + ";" + i.SubItems[2].Text));
                 Assert.Equal("Access denied", exceptions.Items[0].SubItems[1].Text);
 
                 Field<ToolStripButton>(home, "toolBtnCopy").PerformClick();

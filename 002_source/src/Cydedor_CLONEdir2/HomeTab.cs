@@ -71,29 +71,7 @@ namespace Cydedor.CLONEdir2
             if (!File.Exists(this.exceptionLog.FilePath))
                 File.Create(this.exceptionLog.FilePath).Close();
 
-            FillLogStruct flsCopylog = new FillLogStruct();
-            flsCopylog.listView = this.lstCopyLog;
-            flsCopylog.localFile = this.copyLog;
-            ParameterizedThreadStart ptsCopylog = new ParameterizedThreadStart(this.FillLog);
-            Thread threadCopylog = new Thread(ptsCopylog);
-            threadCopylog.IsBackground = true;
-            threadCopylog.Start(flsCopylog);
-
-            FillLogStruct flsDeletelog = new FillLogStruct();
-            flsDeletelog.listView = this.lstDeleteLog;
-            flsDeletelog.localFile = this.deleteLog;
-            ParameterizedThreadStart ptsDeletelog = new ParameterizedThreadStart(this.FillLog);
-            Thread threadDeletelog = new Thread(ptsDeletelog);
-            threadDeletelog.IsBackground = true;
-            threadDeletelog.Start(flsDeletelog);
-
-            FillLogStruct flsExceptionlog = new FillLogStruct();
-            flsExceptionlog.listView = this.lstExceptionLog;
-            flsExceptionlog.localFile = this.exceptionLog;
-            ParameterizedThreadStart ptsExceptionlog = new ParameterizedThreadStart(this.FillLog);
-            Thread threadExceptionlog = new Thread(ptsExceptionlog);
-            threadExceptionlog.IsBackground = true;
-            threadExceptionlog.Start(flsExceptionlog);
+            this.Load += new EventHandler(HomeTab_Load);
 
             this.cmbLanguage.Items.Add(new ImageComboItem("English", 0, false, Color.Black, "en-US"));
             switch (this.ci.Name)
@@ -142,6 +120,25 @@ namespace Cydedor.CLONEdir2
             this.lbOrigSizeValue.Text = "-";
 
             this.Dock = DockStyle.Fill;
+        }
+
+        /// <summary>Fills the logs once the window exists, on its thread, so no other thread uses the lists while the windows are made.</summary>
+        void HomeTab_Load(object sender, EventArgs e)
+        {
+            FillLogStruct flsCopylog = new FillLogStruct();
+            flsCopylog.listView = this.lstCopyLog;
+            flsCopylog.localFile = this.copyLog;
+            this.FillLog(flsCopylog);
+
+            FillLogStruct flsDeletelog = new FillLogStruct();
+            flsDeletelog.listView = this.lstDeleteLog;
+            flsDeletelog.localFile = this.deleteLog;
+            this.FillLog(flsDeletelog);
+
+            FillLogStruct flsExceptionlog = new FillLogStruct();
+            flsExceptionlog.listView = this.lstExceptionLog;
+            flsExceptionlog.localFile = this.exceptionLog;
+            this.FillLog(flsExceptionlog);
         }
 
         void JobTab_OnJobDeleted(object sender, EventArgs e)
@@ -225,6 +222,7 @@ namespace Cydedor.CLONEdir2
             LocalFile lf = FLS.localFile;
             ListView lv = FLS.listView;
 
+            lv.BeginUpdate();
             try
             {
                 foreach (String line in lf.read())
@@ -245,6 +243,7 @@ namespace Cydedor.CLONEdir2
             {
                 lv.Items.Clear();
             }
+            lv.EndUpdate();
         }
 
         void Mirror_OnFileCheckedEvent(object sender, MessageEventArgs e)
