@@ -1,5 +1,7 @@
 using System;
 using System.Collections;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using Cydedor.CLONEdir2;
 using Telrarel.LanvoNor;
 using Telrarel.LorleTia;
@@ -38,6 +40,21 @@ namespace DataMirror.Tests
         [Fact]
         public void MissingJobFileReadsAsNull()
         {
+            Assert.Null(Serialize.Read(JobFile, Serialize.FormatterType.Binary));
+        }
+
+        [Fact]
+        public void FailedWriteKeepsTheJobFileAndAFileOfOtherTypesReadsAsNull()
+        {
+            Job job = NewJob("Docs", "/docs", "/backup");
+            SaveJobs(job);
+            JobCollection unwritable = new JobCollection();
+            unwritable.Clondirjobs.AddRange(new object[] { NewJob("Music", "/music", "/backup"), new System.Diagnostics.Stopwatch() });
+            Assert.False(Serialize.Write(unwritable, JobFile, Serialize.FormatterType.Binary)); // a Stopwatch is not serializable
+            Assert.Equal("Docs", ReadJobs()[job.JobGUID].JobName);
+
+            using (FileStream file = File.Create(JobFile))
+                new BinaryFormatter().Serialize(file, new Version(1, 6));
             Assert.Null(Serialize.Read(JobFile, Serialize.FormatterType.Binary));
         }
 
