@@ -37,10 +37,14 @@ namespace Telrarel.LorleTia
 		public void write(string line)
 		{
 			StreamWriter service = File.AppendText(_filePath);
-			service.WriteLine(line);
-			service.Flush();
-			service.Close();
-			service.Dispose();
+			try {
+				service.WriteLine(line);
+				service.Flush();
+			}
+			finally {
+				service.Close();
+				service.Dispose();
+			}
 		}
 
 		public string[] read()
