@@ -527,6 +527,7 @@ namespace Cydedor.CLONEdir2
 			
 			stripStatus.Text = "Shutting down. Please wait....";
 			this.Refresh();
+			notifyIcon.Dispose();
 			ThreadStart ts = new ThreadStart(exitSeq);
 			Thread t = new Thread(ts);
 			t.Start(); //want to see exactly how much time our shutdown activity will take 
@@ -543,7 +544,7 @@ namespace Cydedor.CLONEdir2
 		{
 			Console.WriteLine("Asynchronous shutdown started");
 			//full shutdown activity goes here
-			Environment.Exit(1);
+			Environment.Exit(0);
 		}
 
 

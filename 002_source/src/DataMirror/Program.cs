@@ -34,7 +34,7 @@ namespace Cydedor.CLONEdir2 {
 
     static void AsyncShutdown() {
       Console.WriteLine("Asynchronous shutdown started");
-      Environment.Exit(1);
+      Environment.Exit(Environment.ExitCode);
     }
 
   }  // Program
