@@ -97,8 +97,8 @@ namespace Cydedor.CLONEdir2
 							}
 						} catch(Exception ex){OnException("CopyFiles: " + ex.Message);}
 					}
-					OnJobExecuted();
 				}
+				OnJobExecuted();
 			} catch(Exception ex) {
 				Console.WriteLine("CopyFilesMain: " + ex.Message);
 			}
@@ -121,7 +121,7 @@ namespace Cydedor.CLONEdir2
 			foreach(string pattern in excludelist) {
 				if(pattern.Trim().Length > 0) {
 					if(pattern.IndexOf("*.") == 0) {
-						if(filename.ToLower().EndsWith(pattern.Substring(1))) return true;
+						if(filename.ToLower().EndsWith(pattern.Substring(1).ToLower())) return true;
 						continue;
 					}
 					
