@@ -14,6 +14,7 @@ namespace Cydedor.CLONEdir2 {
 		}
 
 		private FileSystemWatcher watcher;
+		private System.Collections.ArrayList watchers = new System.Collections.ArrayList();
 		Job _Clonedirjob;
 
 		FileChangeInfo fileChangeInfo;
@@ -54,6 +55,7 @@ namespace Cydedor.CLONEdir2 {
 			watcher.Deleted += new FileSystemEventHandler(OnChanged);
 			watcher.Renamed += new RenamedEventHandler(OnRenamed);
 			watcher.Error += new ErrorEventHandler(OnError);
+			watchers.Add(watcher);
 
 			// Enable
 			try {
@@ -77,19 +79,19 @@ namespace Cydedor.CLONEdir2 {
 			if(Mirror.Excluded(_Clonedirjob.ExcludePattern, e.FullPath)) return;
 			Console.WriteLine("OnChange für: " + e.FullPath);
 
-			if(fileChangeInfo.lastFilename == e.FullPath) {
-				if(DateTime.Now.Subtract(fileChangeInfo.lastChange) < new TimeSpan(0,0,0,1)) {
+			lock(this) {
+				if(fileChangeInfo.lastFilename == e.FullPath) {
+					if(DateTime.Now.Subtract(fileChangeInfo.lastChange) < new TimeSpan(0,0,0,1)) {
+						fileChangeInfo.lastChange = DateTime.Now;
+						return;
+					}
 					fileChangeInfo.lastChange = DateTime.Now;
-					return;
 				}
-				fileChangeInfo.lastChange = DateTime.Now;
+				else {
+					fileChangeInfo.lastFilename = e.FullPath;
+					fileChangeInfo.lastChange = DateTime.Now;
+				}
 			}
-			else {
-				fileChangeInfo.lastFilename = e.FullPath;
-				fileChangeInfo.lastChange = DateTime.Now;
-			}
-
-			if(e.ChangeType == WatcherChangeTypes.Created && Directory.Exists(e.FullPath)) DirectoryWatch(e.FullPath);
 			
 			// Handle Changed and Created
 			if(e.ChangeType == WatcherChangeTypes.Changed || e.ChangeType == WatcherChangeTypes.Created) {
@@ -157,8 +159,6 @@ namespace Cydedor.CLONEdir2 {
 
 			Console.WriteLine("File: {0} renamed to {1}", e.OldFullPath, e.FullPath);
 
-			if(Directory.Exists(e.FullPath)) DirectoryWatch(e.FullPath);
-
 			if(File.Exists(e.FullPath)) {
 				// Handle File if old one exists
 				if(File.Exists(BackupPath(e.OldFullPath))) {
@@ -183,7 +183,7 @@ namespace Cydedor.CLONEdir2 {
 				try {
 					if(Directory.Exists(BackupPath(e.OldFullPath))) Directory.Move(BackupPath(e.OldFullPath), BackupPath(e.FullPath));
 					else DirectoryCopy(e.FullPath, BackupPath(e.FullPath), _Clonedirjob.ExcludePattern);
-				}catch{}
+				}catch(Exception ex) {Mirror.OnException(ex.Message);}
 			}
 		}
 		
@@ -226,11 +226,9 @@ namespace Cydedor.CLONEdir2 {
 					Mirror.OnFileCopied(file);
 				}
 				catch(Exception ex) {Mirror.OnException("DirectoryCopy: " + ex.Message);}
-				finally {
-					if(OnDirectoryCopyFinished != null)
-						OnDirectoryCopyFinished(null, new MessageEventArgs(SourcePath));
-				}
 			}		
+			if(OnDirectoryCopyFinished != null)
+				OnDirectoryCopyFinished(null, new MessageEventArgs(SourcePath));
 		}
 
 		public static void DirectoryCopy(string SourcePath,string DestinationPath) {
@@ -245,7 +243,11 @@ namespace Cydedor.CLONEdir2 {
 		}
 
 		public void Dispose() {
-			if(watcher != null) watcher.EnableRaisingEvents = false;
+			foreach(FileSystemWatcher directoryWatcher in watchers) {
+				directoryWatcher.EnableRaisingEvents = false;
+				directoryWatcher.Dispose();
+			}
+			watchers.Clear();
 		}
 	}
 }
