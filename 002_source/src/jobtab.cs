@@ -190,7 +190,7 @@ namespace Cydedor.CLONEdir2
 
 		private void Mirror_OnDirectoryMissingEvent(object sender, MessageEventArgs cde)
 		{
-			if(_job.BackupDirectory.ToLower() == cde.message.ToLower())
+			if(_job.BackupDirectory != null && _job.BackupDirectory.ToLower() == cde.message.ToLower())
 			{
 				SetErrorProvider(txtDestination, rm.GetString("msg_missingdirectory") + " " + cde.message);
 			}
@@ -248,8 +248,8 @@ namespace Cydedor.CLONEdir2
 					EnableRadio(this.radioImmediately, true);
 				}			
 			}
-			catch
-			{}
+			catch(Exception ex)
+			{Mirror.OnException(ex.Message);}
 
 			ClearErrorProvider(this.errorProvider);
 		}
@@ -298,6 +298,7 @@ namespace Cydedor.CLONEdir2
 
 		private void btRemove_Click(object sender, System.EventArgs e)
 		{
+			if(lbSources.SelectedItem == null) return;
 			string removeDir	= Path.VolumeSeparatorChar == Path.DirectorySeparatorChar ? Path.Combine(_job.BackupDirectory, lbSources.SelectedItem.ToString().Substring(1)) : _job.BackupDirectory + "\\" + lbSources.SelectedItem.ToString().Substring(0,1) + "\\" + lbSources.SelectedItem.ToString().Substring(3);
 
 			if(Directory.Exists(removeDir))
@@ -410,7 +411,7 @@ namespace Cydedor.CLONEdir2
 			{
 				if (executeDailyAt.Value.CompareTo(DateTime.Now) < 1)
 				{
-					return executeDailyAt.Value.AddDays(1);
+					return executeDailyAt.Value.AddDays(Math.Floor(DateTime.Now.Subtract(executeDailyAt.Value).TotalDays) + 1);
 				}
 				else
 				{
@@ -490,11 +491,11 @@ namespace Cydedor.CLONEdir2
 						
 			if(!_job.AutoMirror)
 			{
-				this.jobStripButton.Image = Cydedor.CLONEdir2.Properties.Resources.cd2_busy0_png;
+				this.jobStripButton.Image = Cydedor.CLONEdir2.Properties.Resources.job_deactivated;
 			}
 			else
 			{
-				this.JobStripButton.Image = Cydedor.CLONEdir2.Properties.Resources.job_deactivated;		
+				this.JobStripButton.Image = Cydedor.CLONEdir2.Properties.Resources.cd2_busy0_png;		
 			}
 
 			SaveJob();
@@ -708,7 +709,7 @@ namespace Cydedor.CLONEdir2
 			try
 			{
 				DirectoryMoveParamStruct moveParams	= new DirectoryMoveParamStruct();
-				if(moveParams.Source == null) return;
+				if(String.IsNullOrEmpty(this._job.BackupDirectory)) return;
 				moveParams.Source					= this._job.BackupDirectory;
 				moveParams.Destination				= this.txtDestination.Text;
 				if(moveParams.Source == moveParams.Destination) return;
@@ -731,11 +732,13 @@ namespace Cydedor.CLONEdir2
 			{
 				foreach(string dirName in _dirs)
 				{
-					string oldDir	= dirparams.Source + "\\" + dirName.Substring(0, 1) + "\\" + dirName.Substring(3);
-					string newDir	= dirparams.Destination + "\\" + dirName.Substring(0, 1) + "\\" + dirName.Substring(3);
+					string oldDir	= Path.VolumeSeparatorChar == Path.DirectorySeparatorChar ? dirparams.Source + dirName : dirparams.Source + "\\" + dirName.Substring(0, 1) + "\\" + dirName.Substring(3);
+					string newDir	= Path.VolumeSeparatorChar == Path.DirectorySeparatorChar ? dirparams.Destination + dirName : dirparams.Destination + "\\" + dirName.Substring(0, 1) + "\\" + dirName.Substring(3);
 					try
 					{
+						if(!Directory.Exists(oldDir)) continue;
 						if(Directory.Exists(newDir)) Directory.Delete(newDir, true);
+						Directory.CreateDirectory(Path.GetDirectoryName(newDir));
 						Directory.Move(oldDir, newDir);
 					}
 					catch(Exception e)
@@ -844,6 +847,11 @@ namespace Cydedor.CLONEdir2
 		{
 			if(disposing)
 			{
+				Mirror.OnJobStartedEvent		-= new EventHandler(Mirror_OnJobStartedEvent);
+				Mirror.OnJobExecutedEvent		-= new MessageEventHandler(Mirror_OnJobExecutedEvent);
+				Mirror.OnDirectoryMissingEvent	-= new MessageEventHandler(Mirror_OnDirectoryMissingEvent);
+				if(w != null)
+					w.Dispose();
 				if(components != null)
 				{
 					components.Dispose();
