@@ -468,6 +468,7 @@ namespace Cydedor.CLONEdir2
 				}
 			}
 			panelTabs.Controls.Remove(jobTab);
+			jobTab.Dispose();
 			panelTabs.Controls["HomeTab"].Visible = true;
 			ToolStripButton tsb = (ToolStripButton)toolStripJobs.Items[0];
 			tsb.Checked = true;
@@ -611,6 +612,8 @@ namespace Cydedor.CLONEdir2
 		{
 			//Reread job file from update via Users
 			JobCollection jobs = (JobCollection)Serialize.Read(cdDat.FilePath, Serialize.FormatterType.Binary);
+			if (jobs == null)
+				return;
 			foreach (Job job in jobs.Clondirjobs)
 				JobQueue.Add(job);
 
@@ -668,6 +671,9 @@ namespace Cydedor.CLONEdir2
 			currentIco = 0;
 			toolSuspendJob.Enabled = false;
 			toolTerminateJob.Enabled = false;
+			toolSuspendJob.Text = rm.GetString("msg_suspendjob");
+			toolSuspendJob.Image = Properties.Resources.pause_activ;
+			mPlayPause.Text = rm.GetString("msg_suspendjob");
 			mPlayPause.Image = Properties.Resources.pause_activ;
 			mPlayPause.Enabled = false;
 			mTerminateJob.Enabled = false;
@@ -720,14 +726,14 @@ namespace Cydedor.CLONEdir2
 			try
 			{
 				int index = 0;
-				foreach (ToolStripItem tsi in toolStripJobs.Items)
+				foreach (ToolStripItem tsi in new System.Collections.ArrayList(toolStripJobs.Items))
 				{
 					if (tsi.GetType() == typeof(ToolStripTextBox))
 					{
 						ToolStripTextBox tstb = (ToolStripTextBox)tsi;
 						ReAttachJobTab(tstb, index);
 					}
-					ToolStripButton tsb = (ToolStripButton)tsi;
+					ToolStripButton tsb = (ToolStripButton)toolStripJobs.Items[index];
 					tsb.Checked = false;
 					index++;
 				}
