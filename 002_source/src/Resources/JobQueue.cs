@@ -61,14 +61,17 @@ namespace Cydedor.CLONEdir2
           Console.WriteLine(DateTime.Now + ": processing queue (" + QueuedJobs.Count + ")");
 
           string[] list = new string[0];
-          list = QueuedJobs.ToArray();
+          lock (QueuedJobs)
+            list = QueuedJobs.ToArray();
 
           foreach (string id in list)
           {
             ClondirJobs = (JobCollection)Serialize.Read(cdDat.FilePath, Serialize.FormatterType.Binary);
             _processingJob = ClondirJobs[new Guid(id)];
 
-            QueuedJobs.Remove(id);
+            lock (QueuedJobs)
+              QueuedJobs.Remove(id);
+            if (_processingJob == null) continue; // deleted since it was queued
 
             executeLog.write(string.Format("{0} - Executing {1}", DateTime.Now, _processingJob.JobName));
 
@@ -116,12 +119,15 @@ namespace Cydedor.CLONEdir2
 
     public static void Add(Job ClonedirJob)
     {
-      if (QueuedJobs.Contains(ClonedirJob.JobGUID.ToString())) return;
+      lock (QueuedJobs)
+      {
+        if (QueuedJobs.Contains(ClonedirJob.JobGUID.ToString())) return;
 
-      if (ProcessingJob != null)
-        if (ClonedirJob.JobGUID.ToString() == ProcessingJob.JobGUID.ToString()) return;
+        if (ProcessingJob != null)
+          if (ClonedirJob.JobGUID.ToString() == ProcessingJob.JobGUID.ToString()) return;
 
-      QueuedJobs.Add(ClonedirJob.JobGUID.ToString());
+        QueuedJobs.Add(ClonedirJob.JobGUID.ToString());
+      }
 
       if (eventh != null) eventh(null, new MessageEventArgs(ClonedirJob.JobName));
     }
