@@ -80,7 +80,8 @@ namespace Cydedor.CLONEdir2
                     this.cmbLanguage.SelectedIndex = 0;
                     break;
                 case "de-DE":
-                    this.cmbLanguage.SelectedIndex = 1;
+                    if (this.cmbLanguage.Items.Count > 1)
+                        this.cmbLanguage.SelectedIndex = 1;
                     break;
             }
             this.cmbLanguage.SelectedIndexChanged += new System.EventHandler(this.cmbLanguage_SelectedIndexChanged);
@@ -100,6 +101,7 @@ namespace Cydedor.CLONEdir2
             {
                 this.chkAutostart.Checked = false;
             }
+            runKey.Close();
 
             this.linkClonedir.Links.Add(0, 32, "");
             this.toolStrip.Top = this.toolStrip.Parent.Top;
@@ -181,7 +183,8 @@ namespace Cydedor.CLONEdir2
                             {
                                 node = new TreeNode(new DirectoryInfo(folder).Parent.Name, 2, 3);
                                 node.Name = j.BackupDirectory + "\\" + node.Text.Substring(0, 1) + "\\" + node.Text;
-                                this.treeDirectories.Nodes[couchString].Nodes.Add(node);
+                                if (this.treeDirectories.Nodes[couchString].Nodes[node.Name] == null)
+                                    this.treeDirectories.Nodes[couchString].Nodes.Add(node);
                                 couchString = node.Name;
                                 if (parentDirDir.Parent != null)
                                     parentDirDir = parentDirDir.Parent;
@@ -204,6 +207,8 @@ namespace Cydedor.CLONEdir2
         void Watcher_OnDirectoryCopyStarted(object sender, EventArgs e)
         {
             this.SetVisibility(this.panelDirectoryRestore, true);
+            if (timAni != null)
+                timAni.Dispose();
             timAni = new System.Threading.Timer(new TimerCallback(this.timAni_Tick));
             timAni.Change(250, 250);
         }
@@ -642,6 +647,7 @@ namespace Cydedor.CLONEdir2
                 {
                 }
             }
+            runKey.Close();
         }
 
         private void linkClonedir_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
@@ -875,6 +881,11 @@ namespace Cydedor.CLONEdir2
                             destination = sfd.FileName;
                             JunkCopy.Copy(source, destination);
                         }
+                        else
+                        {
+                            global::Cydedor.CLONEdir2.Properties.Settings.Default.Activated = true;
+                            global::Cydedor.CLONEdir2.Properties.Settings.Default.Save();
+                        }
                     }
                     else
                     {
@@ -884,6 +895,8 @@ namespace Cydedor.CLONEdir2
                 }
                 catch (Exception ex)
                 {
+                    global::Cydedor.CLONEdir2.Properties.Settings.Default.Activated = true;
+                    global::Cydedor.CLONEdir2.Properties.Settings.Default.Save();
                     MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -911,6 +924,11 @@ namespace Cydedor.CLONEdir2
                             csource.CurrentUICulture = this.ci;
                             csource.Start(dcp);
                         }
+                        else
+                        {
+                            global::Cydedor.CLONEdir2.Properties.Settings.Default.Activated = true;
+                            global::Cydedor.CLONEdir2.Properties.Settings.Default.Save();
+                        }
                     }
                     else
                     {
@@ -927,6 +945,8 @@ namespace Cydedor.CLONEdir2
                 }
                 catch (Exception ex)
                 {
+                    global::Cydedor.CLONEdir2.Properties.Settings.Default.Activated = true;
+                    global::Cydedor.CLONEdir2.Properties.Settings.Default.Save();
                     MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -1041,7 +1061,7 @@ namespace Cydedor.CLONEdir2
                         this.SetPictureBoxImage(this.pictureProgress, Resources.cd2_busy7_png);
                         break;
                     case 7:
-                        this.currentIco = 0;
+                        this.currentIco = -1;
                         this.SetPictureBoxImage(this.pictureProgress, Resources.cd2_busy0_png);
                         break;
                 }
