@@ -94,7 +94,7 @@ namespace Cydedor.CLONEdir2 {
 
 		public Job Clone() {
 			Job job = new Job();
-			string filename = new Guid().ToString();
+			string filename = Guid.NewGuid().ToString();
 			Serialize.Write(this, filename, Serialize.FormatterType.Xml);
 			job = (Job)Serialize.Read(filename, Serialize.FormatterType.Xml);
 			File.Delete(filename);

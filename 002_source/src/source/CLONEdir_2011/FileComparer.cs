@@ -70,7 +70,7 @@ namespace Cydedor.CLONEdir2
 
                 try
                 {
-                    fs1 = new FileStream(file1, FileMode.Open);
+                    fs1 = new FileStream(file1, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 }
                 catch
                 {
@@ -78,7 +78,7 @@ namespace Cydedor.CLONEdir2
                 }
                 try
                 {
-                    fs2 = new FileStream(file2, FileMode.Open);
+                    fs2 = new FileStream(file2, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 }
                 catch
                 {
@@ -102,6 +102,8 @@ namespace Cydedor.CLONEdir2
                 {
                     iByte1 = fs1.Read(ifs1, 0, ifs1.Length);
                     iByte2 = fs2.Read(ifs2, 0, ifs2.Length);
+                    if (iByte1 != iByte2)
+                        bIsFileDiffer = false;
 
                     for (int i = 0; i < ifs1.Length; i++)
                     {
@@ -115,9 +117,14 @@ namespace Cydedor.CLONEdir2
                     if (!bIsFileDiffer)
                         break;
                 }
-                while (fs1.Position != fs1.Length && fs2.Position != fs2.Length);
+                while (fs1.Position != fs1.Length || fs2.Position != fs2.Length);
             }
-            catch { }
+            catch
+            {
+                fs1.Close();
+                fs2.Close();
+                return CompareResult.Error;
+            }
             fs1.Close();
             fs2.Close();
 

@@ -39,11 +39,11 @@ namespace Cydedor.CLONEdir2
         {
             try
             {
-                if (File.Exists(_destination))
-                    File.Delete(_destination);
-
                 using (FileStream source = new FileStream(_source, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
+                    if (File.Exists(_destination))
+                        File.Delete(_destination);
+
                     using (FileStream destination = new FileStream(_destination, FileMode.CreateNew, FileAccess.ReadWrite, FileShare.Write))
                     {
                         if (OnCopyStartedEvent != null)
@@ -53,7 +53,8 @@ namespace Cydedor.CLONEdir2
                         byte[] buffer = new byte[4096];
 
                         int progress = 0;
-                        while (source.Read(buffer, 0, buffer.Length) > 0)
+                        int read;
+                        while ((read = source.Read(buffer, 0, buffer.Length)) > 0)
                         {
                             double i = 100.0 / source.Length * destination.Length;
                             // HACK: Dieses if-Konstrukt ist noetig wegen einem Bug bei Dateien ueber 2 Gigabyte (Integer-Over/Under-Flow).
@@ -65,12 +66,9 @@ namespace Cydedor.CLONEdir2
                                     OnCopyProgressChangedEvent(_source, new JunkCopyEventArgs(_source, _destination, progress));
                             }
 
-                            // Beim letzten Block darf nur der Rest bis zur Groesse der Quelldatei geschrieben werden,
-                            // sonst wird die Zieldatei um den ungenutzten Teil des Puffers groesser als die Quelldatei.
-                            if (source.Length - destination.Length < buffer.Length)
-                                destination.Write(buffer, 0, (int)(source.Length - destination.Length));
-                            else
-                                destination.Write(buffer, 0, buffer.Length);
+                            // Nur die gelesenen Bytes schreiben: ein Block kann kuerzer als der Puffer sein
+                            // (letzter Block, oder die Quelldatei aendert sich waehrend des Kopierens).
+                            destination.Write(buffer, 0, read);
                         }
 
                         destination.Flush();
