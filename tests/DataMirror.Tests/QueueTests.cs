@@ -14,9 +14,11 @@ namespace DataMirror.Tests
         [Fact]
         public void ModeChosenOnATabIsSavedAndASourceRemovedWithoutDestinationStays()
         {
-            string music = NewFolder("music");
+            string music = NewFolder("music"), docs = NewFolder("docs"), archive = NewFolder("archive"), other = NewFolder("other");
             File.WriteAllText(Path.Combine(music, "m.mp3"), "m");
-            Job job = NewJob("Docs", NewFolder("docs"), NewFolder("archive")), incomplete = NewJob("Music", music, "");
+            Directory.CreateDirectory(archive + docs);
+            File.WriteAllText(Path.Combine(archive + docs, "a.txt"), "a");
+            Job job = NewJob("Docs", docs, archive), incomplete = NewJob("Music", music, "");
             SaveJobs(job, incomplete);
             using (MainForm form = new MainForm())
             {
@@ -24,14 +26,23 @@ namespace DataMirror.Tests
                 daily.Checked = true;
                 Call(Tab(form, job), "control_Click", daily, EventArgs.Empty);
 
+                // another destination: the archive moves there
+                Field<TextBox>(Tab(form, job), "txtDestination").Text = other;
+                Call(Tab(form, job), "control_Leave", daily, EventArgs.Empty);
+                Assert.True(Pump(() => File.Exists(Path.Combine(other + docs, "a.txt"))));
+                Assert.False(Directory.Exists(archive + docs));
+
                 form.Show();
                 Field<ToolStrip>(form, "toolStripJobs").Items[2].PerformClick();
                 ListBox sources = Field<ListBox>(Tab(form, incomplete), "lbSources");
+                Field<Button>(Tab(form, incomplete), "btRemove").PerformClick(); // nothing chosen: nothing happens
+                Assert.Single(sources.Items);
                 sources.SelectedIndex = 0;
                 using (Answer(DialogResult.Yes)) // "remove this source's folder from the archive too?", if asked
                     Field<Button>(Tab(form, incomplete), "btRemove").PerformClick();
             }
             Assert.Equal(Job.JobIntervallType.CopyDaily, ReadJobs()[job.JobGUID].IntervallType);
+            Assert.Equal(other, ReadJobs()[job.JobGUID].BackupDirectory);
             Assert.Empty(ReadJobs()[incomplete.JobGUID].MirrorDirectories);
             Assert.True(File.Exists(Path.Combine(music, "m.mp3")));
         }
@@ -41,15 +52,17 @@ namespace DataMirror.Tests
         {
             string docs = NewFolder("docs"), music = NewFolder("music"), archive = NewFolder("archive");
             File.WriteAllText(Path.Combine(docs, "a.txt"), "a");
-            Job due = NewJob("Docs", docs, archive), later = NewJob("Music", music, archive);
+            Job due = NewJob("Docs", docs, archive), later = NewJob("Music", music, archive), daily = NewJob("Daily", docs, archive);
             due.ScheduledAt = DateTime.Now.AddMinutes(-1);
             later.ScheduledAt = DateTime.Now.AddHours(2);
-            SaveJobs(due, later);
+            daily.IntervallType = Job.JobIntervallType.CopyDaily;
+            daily.ScheduledAt = DateTime.Now.AddDays(-3); // not run for days
+            SaveJobs(due, later, daily);
 
             using (MainForm form = new MainForm())
             {
                 Call(form, "timerJob_Tick", null, EventArgs.Empty);
-                Assert.Equal(new[] { due.JobGUID.ToString() }, JobQueue.QueuedJobs);
+                Assert.Equal(new[] { due.JobGUID.ToString(), daily.JobGUID.ToString() }, JobQueue.QueuedJobs);
                 JobQueue.ProcessThread();
             }
 
@@ -59,14 +72,16 @@ namespace DataMirror.Tests
             Assert.NotEqual(1, jobs[due.JobGUID].LastExecutedAt.Year);
             Assert.Equal(later.ScheduledAt, jobs[later.JobGUID].ScheduledAt);
             Assert.Equal(1, jobs[later.JobGUID].LastExecutedAt.Year);
+            Assert.True(jobs[daily.JobGUID].ScheduledAt > DateTime.Now);
         }
 
         [Fact]
         public void ImmediateModeCopiesAChangedFileAtOnceIntoANewArchiveFolder()
         {
-            string docs = NewFolder("docs"), archive = NewFolder("archive");
+            string docs = NewFolder("docs"), music = NewFolder("music"), archive = NewFolder("archive");
             Directory.CreateDirectory(Path.Combine(docs, "sub"));
             Job job = NewJob("Docs", docs, archive);
+            job.MirrorDirectories.Add(music);
             job.IntervallType = Job.JobIntervallType.CopyImmediately;
             SaveJobs(job);
             int executed = 0;
@@ -80,6 +95,21 @@ namespace DataMirror.Tests
                 File.WriteAllText(Path.Combine(docs, "sub", "new.txt"), "new");
                 Assert.True(Pump(() => File.Exists(Path.Combine(archive + docs, "sub", "new.txt"))));
                 Assert.False(Directory.Exists(archive + archive));
+
+                // a new folder is copied at once and watched by its source folder's watcher alone
+                Directory.CreateDirectory(Path.Combine(docs, "new"));
+                Assert.True(Pump(() => Directory.Exists(Path.Combine(archive + docs, "new"))));
+                File.WriteAllText(Path.Combine(docs, "new", "n.txt"), "n");
+                Assert.True(Pump(() => File.Exists(Path.Combine(archive + docs, "new", "n.txt"))));
+                Assert.Equal(2, Field<System.Collections.ArrayList>(Field<Watcher>(Tab(form, job), "w"), "watchers").Count);
+
+                // another mode: no folder of the job is watched any more
+                RadioButton daily = Field<RadioButton>(Tab(form, job), "radioDaily");
+                daily.Checked = true;
+                Call(Tab(form, job), "control_Click", daily, EventArgs.Empty);
+                File.WriteAllText(Path.Combine(docs, "later.txt"), "l");
+                Pump(() => false, 2);
+                Assert.False(File.Exists(Path.Combine(archive + docs, "later.txt")));
             }
         }
 

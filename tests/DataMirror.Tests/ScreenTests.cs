@@ -155,11 +155,11 @@ namespace DataMirror.Tests
                 Assert.Equal("en-US", ((ImageComboItem)language.SelectedItem).Tag);
 
                 CheckBox autostart = Field<CheckBox>(home, "chkAutostart");
-                RegistryKey run = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run");
+                Func<object> run = () => Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run").GetValue("DataMirror");
                 autostart.Checked = true;
-                Assert.Equal(Application.ExecutablePath + " /minimized", run.GetValue("DataMirror"));
+                Assert.Equal(Application.ExecutablePath + " /minimized", run());
                 autostart.Checked = false;
-                Assert.Null(run.GetValue("DataMirror"));
+                Assert.Null(run());
 
                 Field<TrackBar>(home, "trackProcessPriority").Value = 4;
                 Assert.Equal(4, Settings.Default.ProcessPriority);
@@ -167,6 +167,10 @@ namespace DataMirror.Tests
                 Field<TrackBar>(home, "trackProcessPriority").Value = 3;
                 Assert.Equal("Normal", Field<Label>(home, "lbProcessPriorityValue").Text);
             }
+
+            Settings.Default.Language = "de-DE"; // a language that is not offered starts with none chosen
+            using (MainForm form = new MainForm())
+                Assert.Null(Field<ComboBox>(Field<HomeTab>(form, "ht"), "cmbLanguage").SelectedItem);
         }
 
         [Fact]
