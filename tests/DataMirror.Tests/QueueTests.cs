@@ -28,7 +28,7 @@ namespace DataMirror.Tests
 
                 // another destination: the archive moves there
                 Field<TextBox>(Tab(form, job), "txtDestination").Text = other;
-                Call(Tab(form, job), "control_Leave", daily, EventArgs.Empty);
+                Call(Tab(form, job), "control_Leave", null, EventArgs.Empty);
                 Assert.True(Pump(() => File.Exists(Path.Combine(other + docs, "a.txt"))));
                 Assert.False(Directory.Exists(archive + docs));
 
