@@ -13,7 +13,6 @@ namespace Cydedor.CLONEdir2 {
 			public DateTime lastChange;
 		}
 
-		private FileSystemWatcher watcher;
 		private System.Collections.ArrayList watchers = new System.Collections.ArrayList();
 		Job _Clonedirjob;
 
@@ -45,7 +44,7 @@ namespace Cydedor.CLONEdir2 {
 		void DirectoryWatch(string directory) {
 			if(!Directory.Exists(directory)) return;
 
-			watcher = new FileSystemWatcher();
+			FileSystemWatcher watcher = new FileSystemWatcher();
 			watcher.InternalBufferSize = 262144;
 			watcher.Path = directory;
 			watcher.IncludeSubdirectories = true;
