@@ -221,8 +221,8 @@ namespace Cydedor.CLONEdir2
 
             // Serialize/Deserialize mit LanvoNorr
 		    string tempFile = this.JobGUID.ToString();
-            Telrarel.LanvoNor.Serialize.Write(this, tempFile, Telrarel.LanvoNor.Serialize.FormatterType.BINARY);
-            newjob = (ClonedirJob)Telrarel.LanvoNor.Serialize.Read(tempFile, Telrarel.LanvoNor.Serialize.FormatterType.BINARY);
+            Telrarel.LanvoNor.Serialize.Write(this, tempFile, Telrarel.LanvoNor.Serialize.FormatterType.BinaryFormatter);
+            newjob = (ClonedirJob)Telrarel.LanvoNor.Serialize.Read(tempFile, Telrarel.LanvoNor.Serialize.FormatterType.BinaryFormatter);
             System.IO.File.Delete(tempFile);
 
             return newjob;

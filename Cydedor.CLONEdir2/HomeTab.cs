@@ -35,7 +35,7 @@ namespace Cydedor.CLONEdir2
             this.localAppDataPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\DataMirror";
             this.cdDat = new LocalFile(this.localAppDataPath + "\\DataMirrorjobs.dat", true);
 
-            this.jobs = (JobCollection)Serialize.Read(this.cdDat.FilePath, Serialize.FormatterType.Binary);
+            this.jobs = (JobCollection)Serialize.Read(this.cdDat.FilePath, Serialize.FormatterType.BinaryFormatter);
 
             this.ci = new CultureInfo(global::Cydedor.CLONEdir2.Properties.Settings.Default.Language);
 
@@ -155,7 +155,7 @@ namespace Cydedor.CLONEdir2
 
         private void CreateArchiveBrowser()
         {
-            this.jobs = (JobCollection)Serialize.Read(this.cdDat.FilePath, Serialize.FormatterType.Binary);
+            this.jobs = (JobCollection)Serialize.Read(this.cdDat.FilePath, Serialize.FormatterType.BinaryFormatter);
             this.treeDirectories.Nodes.Clear();
             TreeNode node;
 

@@ -66,7 +66,7 @@ namespace Cydedor.CLONEdir2
 
           foreach (string id in list)
           {
-            ClondirJobs = (JobCollection)Serialize.Read(cdDat.FilePath, Serialize.FormatterType.Binary);
+            ClondirJobs = (JobCollection)Serialize.Read(cdDat.FilePath, Serialize.FormatterType.BinaryFormatter);
             _processingJob = ClondirJobs[new Guid(id)];
 
             lock (QueuedJobs)

@@ -209,12 +209,12 @@ namespace Cydedor.CLONEdir2
 
 		private void jobStripButton_TextChanged(object sender, System.EventArgs e)
 		{
-			JobCollection jobCollection = (JobCollection)Serialize.Read(cdDat.FilePath, Serialize.FormatterType.Binary); 
+			JobCollection jobCollection = (JobCollection)Serialize.Read(cdDat.FilePath, Serialize.FormatterType.BinaryFormatter); 
 			_job.JobName				= jobStripButton.Text;
 			lbJobname.Text				= this.JobStripButton.Text;
 			jobCollection[_job.JobGUID] = _job;
 
-			Serialize.Write(jobCollection, cdDat.FilePath, Serialize.FormatterType.Binary);
+			Serialize.Write(jobCollection, cdDat.FilePath, Serialize.FormatterType.BinaryFormatter);
 		}
 
 
@@ -226,7 +226,7 @@ namespace Cydedor.CLONEdir2
 			try
 			{
 				Job sndrJob		= (Job)sender;
-				JobCollection jobCollection = (JobCollection)Serialize.Read(cdDat.FilePath, Serialize.FormatterType.Binary);
+				JobCollection jobCollection = (JobCollection)Serialize.Read(cdDat.FilePath, Serialize.FormatterType.BinaryFormatter);
 
 				if(sndrJob.JobGUID == this._job.JobGUID && _job.IntervallType != Job.JobIntervallType.CopyImmediately)
 				{
@@ -237,7 +237,7 @@ namespace Cydedor.CLONEdir2
 				}
 
 				jobCollection[_job.JobGUID] = _job;
-				Serialize.Write(jobCollection, cdDat.FilePath, Serialize.FormatterType.Binary);
+				Serialize.Write(jobCollection, cdDat.FilePath, Serialize.FormatterType.BinaryFormatter);
 
 				if(sndrJob.JobGUID == this._job.JobGUID)
 				{
@@ -335,7 +335,7 @@ namespace Cydedor.CLONEdir2
 		private void SaveJob()
 		{
 			if(deleted) return;
-			jobCollection = (JobCollection)Serialize.Read(cdDat.FilePath, Serialize.FormatterType.Binary);
+			jobCollection = (JobCollection)Serialize.Read(cdDat.FilePath, Serialize.FormatterType.BinaryFormatter);
 
 			if(jobCollection == null)
 				jobCollection = new JobCollection();
@@ -397,7 +397,7 @@ namespace Cydedor.CLONEdir2
 			else
 				jobCollection[_job.JobGUID] = _job;
 
-			Serialize.Write(jobCollection, cdDat.FilePath, Serialize.FormatterType.Binary);
+			Serialize.Write(jobCollection, cdDat.FilePath, Serialize.FormatterType.BinaryFormatter);
 				
 			if(OnJobSaved != null)
 				OnJobSaved(null, null);
@@ -469,9 +469,9 @@ namespace Cydedor.CLONEdir2
 			}
 
 			deleted = true;
-			jobCollection = (JobCollection)Serialize.Read(cdDat.FilePath, Serialize.FormatterType.Binary);
+			jobCollection = (JobCollection)Serialize.Read(cdDat.FilePath, Serialize.FormatterType.BinaryFormatter);
 			jobCollection.Clondirjobs.Remove(jobCollection[_job.JobGUID]);
-			Serialize.Write(jobCollection, cdDat.FilePath, Serialize.FormatterType.Binary);
+			Serialize.Write(jobCollection, cdDat.FilePath, Serialize.FormatterType.BinaryFormatter);
 
 			if(JobTab.OnJobDeleted != null)
 				JobTab.OnJobDeleted(this, null);

@@ -110,7 +110,7 @@ namespace Cydedor.CLONEdir2
 			//convert Jobs from former version to new format Version 1.05 -->1.06
 			if (File.Exists(cdXML.FilePath))
 			{
-				ClonedirJobCollection cdc = (ClonedirJobCollection)Serialize.Read(cdXML.FilePath, Serialize.FormatterType.Xml);
+				ClonedirJobCollection cdc = (ClonedirJobCollection)Serialize.Read(cdXML.FilePath, Serialize.FormatterType.SoapFormatter);
 				JobCollection jc = new JobCollection();
 				foreach (ClonedirJob cj in cdc.Clondirjobs)
 				{
@@ -134,15 +134,15 @@ namespace Cydedor.CLONEdir2
 					jc.Clondirjobs.Add(j);
 				}
 
-				Serialize.Write(jc, cdDat.FilePath, Serialize.FormatterType.Binary);
+				Serialize.Write(jc, cdDat.FilePath, Serialize.FormatterType.BinaryFormatter);
 				File.Delete(cdXML.FilePath);
 			}
 
-			JobCollection jobs = (JobCollection)Serialize.Read(cdDat.FilePath, Serialize.FormatterType.Binary);
+			JobCollection jobs = (JobCollection)Serialize.Read(cdDat.FilePath, Serialize.FormatterType.BinaryFormatter);
 			if (jobs == null)
 			{
 				jobs = new JobCollection();
-				Serialize.Write(jobs, cdDat.FilePath, Serialize.FormatterType.Binary);
+				Serialize.Write(jobs, cdDat.FilePath, Serialize.FormatterType.BinaryFormatter);
 			}
 
 			AddHomeTab();
@@ -577,7 +577,7 @@ namespace Cydedor.CLONEdir2
 		private void timerJob_Tick(object sender, EventArgs e)
 		{
 			//Reread job file from update via Users
-			JobCollection jobs = (JobCollection)Serialize.Read(cdDat.FilePath, Serialize.FormatterType.Binary);
+			JobCollection jobs = (JobCollection)Serialize.Read(cdDat.FilePath, Serialize.FormatterType.BinaryFormatter);
 			if (jobs == null)
 				return;
 
@@ -611,7 +611,7 @@ namespace Cydedor.CLONEdir2
 		private void toolJobsExecute_Click(object sender, EventArgs e)
 		{
 			//Reread job file from update via Users
-			JobCollection jobs = (JobCollection)Serialize.Read(cdDat.FilePath, Serialize.FormatterType.Binary);
+			JobCollection jobs = (JobCollection)Serialize.Read(cdDat.FilePath, Serialize.FormatterType.BinaryFormatter);
 			if (jobs == null)
 				return;
 			foreach (Job job in jobs.Clondirjobs)
@@ -623,7 +623,7 @@ namespace Cydedor.CLONEdir2
 		private void toolAddNewJob_Click(object sender, EventArgs e)
 		{
 			//Reread job file from update via Users
-			JobCollection jobs = (JobCollection)Serialize.Read(cdDat.FilePath, Serialize.FormatterType.Binary);
+			JobCollection jobs = (JobCollection)Serialize.Read(cdDat.FilePath, Serialize.FormatterType.BinaryFormatter);
 			if (jobs == null)
 				jobs = new JobCollection();
 
@@ -631,7 +631,7 @@ namespace Cydedor.CLONEdir2
 			job.JobGUID = Guid.NewGuid();
 			job.AutoMirror = true;
 			jobs.Clondirjobs.Add(job);
-			Serialize.Write(jobs, cdDat.FilePath, Serialize.FormatterType.Binary);
+			Serialize.Write(jobs, cdDat.FilePath, Serialize.FormatterType.BinaryFormatter);
 
 			AddJobTab(job, true);
 		}

@@ -22,7 +22,7 @@ namespace Telrarel.LanvoNor
             }
         }
 
-        public enum FormatterType { SoapFormatter, BinaryFormatter, Binary = BinaryFormatter, BINARY = BinaryFormatter, Xml = SoapFormatter };
+        public enum FormatterType { SoapFormatter, BinaryFormatter };
         
         public static bool Write(object obj, string filename, FormatterType formattertype)
         {

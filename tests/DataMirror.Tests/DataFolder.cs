@@ -74,12 +74,12 @@ namespace DataMirror.Tests
         {
             JobCollection collection = new JobCollection();
             collection.Clondirjobs.AddRange(jobs);
-            Serialize.Write(collection, JobFile, Serialize.FormatterType.Binary);
+            Serialize.Write(collection, JobFile, Serialize.FormatterType.BinaryFormatter);
         }
 
         protected static JobCollection ReadJobs()
         {
-            return (JobCollection)Serialize.Read(JobFile, Serialize.FormatterType.Binary);
+            return (JobCollection)Serialize.Read(JobFile, Serialize.FormatterType.BinaryFormatter);
         }
 
         protected static JobTab Tab(MainForm form, Job job)

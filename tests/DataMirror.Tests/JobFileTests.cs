@@ -25,8 +25,8 @@ namespace DataMirror.Tests
             JobCollection jobs = new JobCollection();
             jobs.Clondirjobs.Add(job);
 
-            Serialize.Write(jobs, cdDat.FilePath, Serialize.FormatterType.Binary);
-            JobCollection read = (JobCollection)Serialize.Read(cdDat.FilePath, Serialize.FormatterType.Binary);
+            Serialize.Write(jobs, cdDat.FilePath, Serialize.FormatterType.BinaryFormatter);
+            JobCollection read = (JobCollection)Serialize.Read(cdDat.FilePath, Serialize.FormatterType.BinaryFormatter);
 
             Job back = read[job.JobGUID];
             Assert.Equal("Docs", back.JobName);
@@ -40,7 +40,7 @@ namespace DataMirror.Tests
         [Fact]
         public void MissingJobFileReadsAsNull()
         {
-            Assert.Null(Serialize.Read(JobFile, Serialize.FormatterType.Binary));
+            Assert.Null(Serialize.Read(JobFile, Serialize.FormatterType.BinaryFormatter));
         }
 
         [Fact]
@@ -50,12 +50,12 @@ namespace DataMirror.Tests
             SaveJobs(job);
             JobCollection unwritable = new JobCollection();
             unwritable.Clondirjobs.AddRange(new object[] { NewJob("Music", "/music", "/backup"), new System.Diagnostics.Stopwatch() });
-            Assert.False(Serialize.Write(unwritable, JobFile, Serialize.FormatterType.Binary)); // a Stopwatch is not serializable
+            Assert.False(Serialize.Write(unwritable, JobFile, Serialize.FormatterType.BinaryFormatter)); // a Stopwatch is not serializable
             Assert.Equal("Docs", ReadJobs()[job.JobGUID].JobName);
 
             using (FileStream file = File.Create(JobFile))
                 new BinaryFormatter().Serialize(file, new Version(1, 6));
-            Assert.Null(Serialize.Read(JobFile, Serialize.FormatterType.Binary));
+            Assert.Null(Serialize.Read(JobFile, Serialize.FormatterType.BinaryFormatter));
         }
 
         [Theory]
