@@ -94,7 +94,7 @@ namespace Cydedor.CLONEdir2
             // Bessere Methode: 20kb auf einmal vergleichen
             byte[] ifs1 = new byte[20480];
             byte[] ifs2 = new byte[20480];
-            bool bIsFileDiffer = true;
+            bool bIsFileIdentical = true;
 
             try
             {
@@ -103,18 +103,18 @@ namespace Cydedor.CLONEdir2
                     iByte1 = fs1.Read(ifs1, 0, ifs1.Length);
                     iByte2 = fs2.Read(ifs2, 0, ifs2.Length);
                     if (iByte1 != iByte2)
-                        bIsFileDiffer = false;
+                        bIsFileIdentical = false;
 
                     for (int i = 0; i < ifs1.Length; i++)
                     {
                         if (ifs1[i] != ifs2[i])
                         {
-                            bIsFileDiffer = false;
+                            bIsFileIdentical = false;
                             break;
                         }
                     }
 
-                    if (!bIsFileDiffer)
+                    if (!bIsFileIdentical)
                         break;
                 }
                 while (fs1.Position != fs1.Length || fs2.Position != fs2.Length);
@@ -128,7 +128,7 @@ namespace Cydedor.CLONEdir2
             fs1.Close();
             fs2.Close();
 
-            if (!bIsFileDiffer)
+            if (!bIsFileIdentical)
                 return CompareResult.Differ;
 
             return CompareResult.Identical;

@@ -174,20 +174,20 @@ namespace Cydedor.CLONEdir2
                             node.Tag = j.BackupDirectory;
                             this.treeDirectories.Nodes.Add(node);
                         }
-                        string couchString = key;
+                        string parentKey = key;
 
                         if (new DirectoryInfo(folder).Parent != null)
                         {
-                            DirectoryInfo parentDirDir = new DirectoryInfo(folder).Parent;
-                            if (parentDirDir.Parent != null)
+                            DirectoryInfo parentDir = new DirectoryInfo(folder).Parent;
+                            if (parentDir.Parent != null)
                             {
                                 node = new TreeNode(new DirectoryInfo(folder).Parent.Name, 2, 3);
                                 node.Name = j.BackupDirectory + "\\" + node.Text.Substring(0, 1) + "\\" + node.Text;
-                                if (this.treeDirectories.Nodes[couchString].Nodes[node.Name] == null)
-                                    this.treeDirectories.Nodes[couchString].Nodes.Add(node);
-                                couchString = node.Name;
-                                if (parentDirDir.Parent != null)
-                                    parentDirDir = parentDirDir.Parent;
+                                if (this.treeDirectories.Nodes[parentKey].Nodes[node.Name] == null)
+                                    this.treeDirectories.Nodes[parentKey].Nodes.Add(node);
+                                parentKey = node.Name;
+                                if (parentDir.Parent != null)
+                                    parentDir = parentDir.Parent;
                             }
                         }
                         node = new TreeNode(new DirectoryInfo(folder).Name + " (" + j.JobName + ")", 2, 3);
@@ -195,8 +195,7 @@ namespace Cydedor.CLONEdir2
                         node.Tag = j.BackupDirectory;
                         if (this.treeDirectories.Nodes[key].Nodes[node.Name] == null)
                         {
-                            TreeNode[] treeatrr = treeDirectories.Nodes.Find(couchString, true);
-                            TreeNode parentNode = treeatrr[0];
+                            TreeNode parentNode = treeDirectories.Nodes.Find(parentKey, true)[0];
                             parentNode.Nodes.Add(node);
                         }
                     }
@@ -915,14 +914,14 @@ namespace Cydedor.CLONEdir2
                         if (fbd.ShowDialog() == DialogResult.OK)
                         {
                             destination = fbd.SelectedPath;
-                            Thread csource = new Thread(new ParameterizedThreadStart(CopyDirectoryThread));
+                            Thread copyThread = new Thread(new ParameterizedThreadStart(CopyDirectoryThread));
                             DirectoryCopyParamStruct dcp = new DirectoryCopyParamStruct();
                             dcp.Source = source;
                             dcp.Destination = destination;
-                            csource.IsBackground = true;
-                            csource.CurrentCulture = this.ci;
-                            csource.CurrentUICulture = this.ci;
-                            csource.Start(dcp);
+                            copyThread.IsBackground = true;
+                            copyThread.CurrentCulture = this.ci;
+                            copyThread.CurrentUICulture = this.ci;
+                            copyThread.Start(dcp);
                         }
                         else
                         {
@@ -933,14 +932,14 @@ namespace Cydedor.CLONEdir2
                     else
                     {
                         destination = OrigPath(selected.Name, selected.Tag.ToString());
-                        Thread csource = new Thread(new ParameterizedThreadStart(CopyDirectoryThread));
+                        Thread copyThread = new Thread(new ParameterizedThreadStart(CopyDirectoryThread));
                         DirectoryCopyParamStruct dcp = new DirectoryCopyParamStruct();
                         dcp.Source = source;
                         dcp.Destination = destination;
-                        csource.IsBackground = true;
-                        csource.CurrentCulture = this.ci;
-                        csource.CurrentUICulture = this.ci;
-                        csource.Start(dcp);
+                        copyThread.IsBackground = true;
+                        copyThread.CurrentCulture = this.ci;
+                        copyThread.CurrentUICulture = this.ci;
+                        copyThread.Start(dcp);
                     }
                 }
                 catch (Exception ex)

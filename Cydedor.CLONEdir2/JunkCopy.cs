@@ -28,11 +28,11 @@ namespace Cydedor.CLONEdir2
             CultureInfo ci = new CultureInfo(Properties.Settings.Default.Language);
             _source = source;
             _destination = destination;
-            Thread ThreadStart = new Thread(new ThreadStart(CopyAsync));
-            ThreadStart.IsBackground = true;
-            ThreadStart.CurrentCulture = ci;
-            ThreadStart.CurrentUICulture = ci;
-            ThreadStart.Start();
+            Thread copyThread = new Thread(new ThreadStart(CopyAsync));
+            copyThread.IsBackground = true;
+            copyThread.CurrentCulture = ci;
+            copyThread.CurrentUICulture = ci;
+            copyThread.Start();
         }
 
         private static void CopyAsync()

@@ -36,14 +36,14 @@ namespace Telrarel.LorleTia
 
 		public void write(string line)
 		{
-			StreamWriter service = File.AppendText(_filePath);
+			StreamWriter writer = File.AppendText(_filePath);
 			try {
-				service.WriteLine(line);
-				service.Flush();
+				writer.WriteLine(line);
+				writer.Flush();
 			}
 			finally {
-				service.Close();
-				service.Dispose();
+				writer.Close();
+				writer.Dispose();
 			}
 		}
 
@@ -52,14 +52,14 @@ namespace Telrarel.LorleTia
 			string data; 
 			ArrayList result = new ArrayList();
 
-			StreamReader service = new StreamReader(_filePath);
+			StreamReader reader = new StreamReader(_filePath);
 
-			while((data = service.ReadLine()) != null)
+			while((data = reader.ReadLine()) != null)
 			{
 				result.Add(data);
 			}
 
-			service.Close();
+			reader.Close();
 
 			string[] returnstring = new string[result.Count];
 			result.CopyTo(returnstring);
