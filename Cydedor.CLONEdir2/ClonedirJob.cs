@@ -29,7 +29,7 @@ namespace Cydedor.CLONEdir2
 
 		#region Private Fields
 
-        private JobIntervallType _intervallType = 0;
+        private JobIntervallType _intervallType = JobIntervallType.CopyImmediately;
 
 		private Guid _jobGUID;
 
@@ -217,12 +217,10 @@ namespace Cydedor.CLONEdir2
 
 		public ClonedirJob Clone()
 		{
-            ClonedirJob newjob = new ClonedirJob();
-
             // Serialize/Deserialize mit LanvoNorr
 		    string tempFile = this.JobGUID.ToString();
             Telrarel.LanvoNor.Serialize.Write(this, tempFile, Telrarel.LanvoNor.Serialize.FormatterType.BinaryFormatter);
-            newjob = (ClonedirJob)Telrarel.LanvoNor.Serialize.Read(tempFile, Telrarel.LanvoNor.Serialize.FormatterType.BinaryFormatter);
+            ClonedirJob newjob = (ClonedirJob)Telrarel.LanvoNor.Serialize.Read(tempFile, Telrarel.LanvoNor.Serialize.FormatterType.BinaryFormatter);
             System.IO.File.Delete(tempFile);
 
             return newjob;

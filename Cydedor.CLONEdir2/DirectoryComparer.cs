@@ -12,8 +12,6 @@ namespace Cydedor.CLONEdir2
 	
 		public static CompareResult Compare(string directory1, string directory2)
 		{
-			DirectoryInfo	dir1Info	=	new DirectoryInfo(directory1);		
-			DirectoryInfo	dir2Info	=	new DirectoryInfo(directory2);
 			if(Directory.Exists(directory1) == false)
 			{
 				return CompareResult.Directory1NotFound;

@@ -219,12 +219,10 @@ namespace Cydedor.CLONEdir2
             this.SetLabelText(this.lblDirectoryRestore, new DirectoryInfo(e.message).Name + " " + rm.GetString("msg_restored"));
         }
 
-        private void FillLog(object fillLogStruct)
+        private void FillLog(FillLogStruct fillLogStruct)
         {
-            FillLogStruct FLS = (FillLogStruct)fillLogStruct;
-
-            LocalFile lf = FLS.localFile;
-            ListView lv = FLS.listView;
+            LocalFile lf = fillLogStruct.localFile;
+            ListView lv = fillLogStruct.listView;
 
             lv.BeginUpdate();
             try

@@ -93,10 +93,9 @@ namespace Cydedor.CLONEdir2 {
 		}
 
 		public Job Clone() {
-			Job job = new Job();
 			string filename = Guid.NewGuid().ToString();
 			Serialize.Write(this, filename, Serialize.FormatterType.SoapFormatter);
-			job = (Job)Serialize.Read(filename, Serialize.FormatterType.SoapFormatter);
+			Job job = (Job)Serialize.Read(filename, Serialize.FormatterType.SoapFormatter);
 			File.Delete(filename);
 			return job;
 		}

@@ -60,7 +60,7 @@ namespace Cydedor.CLONEdir2
           State = QueueProcessState.Running;
           Console.WriteLine(DateTime.Now + ": processing queue (" + QueuedJobs.Count + ")");
 
-          string[] list = new string[0];
+          string[] list;
           lock (QueuedJobs)
             list = QueuedJobs.ToArray();
 
@@ -106,7 +106,6 @@ namespace Cydedor.CLONEdir2
             }
           }
 
-          list = null;
           ProcessingJob = null;
           State = QueueProcessState.Aborted;
           Console.WriteLine(DateTime.Now + ": queue-processing stopped");

@@ -352,7 +352,7 @@ namespace Cydedor.CLONEdir2
 				errorProvider.SetError(txtDestination, rm.GetString("msg_fieldmustntbeempty"));
 			}
 
-			_job.JobGUID			= new Guid(jobGuid.ToString());
+			_job.JobGUID			= jobGuid;
 			if(radioAfterMinutes.Checked) _job.IntervallType	= Job.JobIntervallType.CopyAfterMinutes;
 			if(radioDaily.Checked) _job.IntervallType	= Job.JobIntervallType.CopyDaily;
 			if(radioImmediately.Checked) _job.IntervallType = Job.JobIntervallType.CopyImmediately;
@@ -380,8 +380,7 @@ namespace Cydedor.CLONEdir2
 			string[] excludes = txtExcludes.Text.Split(";".ToCharArray());
 			for( int i =0; i < excludes.Length; i++ )
 			{
-				String strPattern = excludes[i];
-				_job.ExcludePattern.Add(strPattern);
+				_job.ExcludePattern.Add(excludes[i]);
 			}
 
 			_job.MirrorDirectories.Clear();

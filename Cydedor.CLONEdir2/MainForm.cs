@@ -192,7 +192,6 @@ namespace Cydedor.CLONEdir2
 			//throws an exception, so we catch it here
 			try
 			{
-				Job j = (Job)sender;
 				EnableTimer(timAni, true);
 				EnableToolsStripButton(toolStrip, toolSuspendJob, true);
 				EnableToolsStripButton(toolStrip, toolTerminateJob, true);
@@ -208,7 +207,6 @@ namespace Cydedor.CLONEdir2
 			try
 			{
 				Console.WriteLine("OnJobExecutedEvent in MainForm: " + e.message);
-				Job j = (Job)sender;
 				EnableToolsStripButton(toolStrip, toolSuspendJob, false);
 				EnableToolsStripButton(toolStrip, toolTerminateJob, false);
 
@@ -392,7 +390,6 @@ namespace Cydedor.CLONEdir2
 
 			toolStripJobs.Select();
 
-			tstb = (ToolStripTextBox)toolStripJobs.Items[index];
 			tstb.Focus();
 			tstb.SelectAll();
 		}
@@ -402,14 +399,12 @@ namespace Cydedor.CLONEdir2
 			isEscape = (keyData == Keys.Escape);
 			if (isEscape || keyData == Keys.Return)
 			{
-				ToolStripTextBox tstb = new ToolStripTextBox();
 				int index = 0;
 				foreach (object o in toolStripJobs.Items)
 				{
 					if (o.GetType() == typeof(ToolStripTextBox))
 					{
-						tstb = (ToolStripTextBox)o;
-						ReAttachJobTab(tstb, index, isEscape);
+						ReAttachJobTab((ToolStripTextBox)o, index, isEscape);
 						break;
 					}
 					index++;
@@ -505,7 +500,7 @@ namespace Cydedor.CLONEdir2
 			
 			try
 			{
-				int RetVal = SetForegroundWindow(this.Handle);
+				SetForegroundWindow(this.Handle);
 			}
 			catch { }
 
