@@ -141,7 +141,9 @@ namespace DataMirror.Tests
             Directory.CreateDirectory(Path.Combine(copy, "empty"));
             SaveJobs(NewJob("Docs", docs, archive));
             int foldersCopied = 0;
-            Watcher.OnDirectoryCopyFinished += delegate { foldersCopied++; };
+            System.Threading.Thread restoring = null; // saves the settings after the result line: each step waits for its end
+            JunkCopy.OnCopyFinishedEvent += delegate { restoring = System.Threading.Thread.CurrentThread; };
+            Watcher.OnDirectoryCopyFinished += delegate { foldersCopied++; restoring = System.Threading.Thread.CurrentThread; };
 
             using (MainForm form = new MainForm())
             {
@@ -165,13 +167,13 @@ namespace DataMirror.Tests
                 Answer(DialogResult.Yes);
                 Call(home, "btRestore_Click", null, EventArgs.Empty);
                 Label result = Field<Label>(home, "lblDirectoryRestore");
-                Assert.True(Pump(() => result.Text == "a.txt restored"));
+                Assert.True(Pump(() => result.Text == "a.txt restored" && !restoring.IsAlive));
                 Assert.Equal("archived a", File.ReadAllText(Path.Combine(docs, "a.txt")));
 
                 tree.SelectedNode = source.Nodes[Path.Combine(copy, "sub")];
                 Answer(DialogResult.Yes);
                 Call(home, "btRestore_Click", null, EventArgs.Empty);
-                Assert.True(Pump(() => result.Text == "sub restored"));
+                Assert.True(Pump(() => result.Text == "sub restored" && !restoring.IsAlive));
                 Assert.Equal("archived c", File.ReadAllText(Path.Combine(docs, "sub", "c.txt")));
                 Assert.True(Pump(() => Cydedor.CLONEdir2.Properties.Settings.Default.Activated));
                 Assert.Equal("archived d", File.ReadAllText(Path.Combine(docs, "sub", "d.txt")));
@@ -180,7 +182,7 @@ namespace DataMirror.Tests
                 tree.SelectedNode = source.Nodes[Path.Combine(copy, "empty")];
                 Answer(DialogResult.Yes);
                 Call(home, "btRestore_Click", null, EventArgs.Empty);
-                Assert.True(Pump(() => result.Text == "empty restored"));
+                Assert.True(Pump(() => result.Text == "empty restored" && !restoring.IsAlive));
             }
         }
     }

@@ -173,8 +173,10 @@ namespace DataMirror.Tests
 
                 onOff.PerformClick();
                 Assert.True(form.timerQueue.Enabled);
+                bool logged = false; // runs after the home tab's handler, the copy's last write into the data folder
+                Mirror.OnFileCopiedEvent += (sender, e) => logged |= e.message.EndsWith("on.txt");
                 File.WriteAllText(Path.Combine(docs, "on.txt"), "on");
-                Assert.True(Pump(() => File.Exists(Path.Combine(copy, "on.txt"))));
+                Assert.True(Pump(() => logged && File.Exists(Path.Combine(copy, "on.txt"))));
             }
         }
     }
