@@ -39,6 +39,7 @@ namespace DataMirror.Tests
             using (MainForm form = new MainForm())
             {
                 form.Show();
+                form.timerQueue.Enabled = false; // the jobs wait in the queue through the dialogs: the test runs it below, not a thread of the timer
                 Field<ToolStripButton>(Tab(form, gone), "toolBtnExecute").PerformClick();
                 Answer(DialogResult.Yes, DialogResult.No);
                 Field<ToolStripButton>(Tab(form, gone), "toolBtnDelete").PerformClick(); // deleted while it waits in the queue
